@@ -8,6 +8,7 @@ public class CommonController : AbstractController {
 	/// SceneConstant.sceneIndex is created.
 	/// </summary>
 	void Start () {
+		ArchiveInfoManager.Init();
 		this.DisableView();
 		AudioUtil.PlayBackgroundMusic ();
 		SceneConstant.CreateScene(SceneConstant.sceneIndex);

@@ -1,8 +1,6 @@
-using Facebook;
 using System.Text;
 using UnityEngine;
 using System.Security.Cryptography;
-using Facebook.MiniJSON;
 using LitJson;
 
 public class NewPauseView : AbstractView

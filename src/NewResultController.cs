@@ -1,5 +1,3 @@
-using Constant;
-using Model;
 using UnityEngine;
 using UnityEngine.Advertisements;
 

@@ -207,7 +207,7 @@ public class Payment
         {
             // A cached plugin is reused until the platform reports a pay way different from the
             // one it was built for.
-            if (Payment.payPlugin == null || Payment.currentPayPluginID != Payment.CurrentPayWay)
+            if (Payment.currentPayPluginID != Payment.CurrentPayWay || Payment.payPlugin == null)
             {
                 Payment.payPlugin = Payment.CreatePayPlugin(Payment.payWay);
                 Payment.currentPayPluginID = Payment.payWay;

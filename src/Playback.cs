@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Collections;
 using System.IO;
-using fastJSON;
 using LitJson;
 
 public class Playback{

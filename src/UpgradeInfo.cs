@@ -92,7 +92,7 @@ public class UpgradeInfo
 		{
 			// The price is the sum of both shop entries' PharseCurrency. The id, currency type,
 			// goods and hint all come from the max-speed entry only.
-			this.mUpgradeBuyInfo = new BuyInfo(this.mMaxSpeedShopInfoId, this.MaxSpeedShopInfo.GID, string.Empty, this.MaxSpeedShopInfo.PharseType.Id, new int?(this.MaxSpeedShopInfo.PharseCurrency + this.AcceleShopInfo.PharseCurrency), this.MaxSpeedShopInfo.GoodType.Id, new int?(this.MaxSpeedShopInfo.GoodAmountOrId), null, new int?(this.MaxSpeedShopInfo.HintId));
+			this.mUpgradeBuyInfo = new BuyInfo(this.mMaxSpeedShopInfoId, this.MaxSpeedShopInfo.GID, string.Empty, this.MaxSpeedShopInfo.PharseType.Id, this.MaxSpeedShopInfo.PharseCurrency + this.AcceleShopInfo.PharseCurrency, this.MaxSpeedShopInfo.GoodType.Id, new int?(this.MaxSpeedShopInfo.GoodAmountOrId), null, new int?(this.MaxSpeedShopInfo.HintId));
 			// The localized format gets the car name as {0} and the upgrade level as {1}.
 			this.mUpgradeBuyInfo.Name = string.Format(i18n.GetString(this.MaxSpeedShopInfo.GoodNameId), CarInfoManager.GetCarInfoById(this.mCarId).CarName, this.mLevel);
 			this.mUpgradeBuyInfo.Desc = string.Format(i18n.GetString(this.MaxSpeedShopInfo.HintId), CarInfoManager.GetCarInfoById(this.mCarId).CarName, this.mLevel);

@@ -2,7 +2,7 @@
 /// Fixed store catalogue. Each GOOD_ constant is the index of its entry in datas, so the constants
 /// and the array order must change together.
 /// </summary>
-public class ShopInfoIOSData {
+public class ShopInfoData {
     /// <summary>
     /// Indexes run without gaps from 0. A new item goes at the end, before _ID_MAX, so existing
     /// indexes keep their meaning.

@@ -1,0 +1,6 @@
+/// <summary>
+/// Marks the in-race interface that RaceUIBase implements.
+/// </summary>
+public interface RaceUI
+{
+}

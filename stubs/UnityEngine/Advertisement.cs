@@ -1,0 +1,28 @@
+// Stand-in for Unity Ads (UnityEngine.Advertisements): an ad is "shown" at once, finished.
+using System;
+
+namespace UnityEngine.Advertisements
+{
+	public enum ShowResult
+	{
+		Failed,
+		Skipped,
+		Finished
+	}
+
+	public class ShowOptions
+	{
+		public Action<ShowResult> resultCallback { get; set; }
+	}
+
+	public static class Advertisement
+	{
+		public static void Show(string placementId, ShowOptions showOptions)
+		{
+			if (showOptions != null && showOptions.resultCallback != null)
+			{
+				showOptions.resultCallback(ShowResult.Finished);
+			}
+		}
+	}
+}

@@ -80,7 +80,7 @@ public class CarShowWidget : AbstractWidget
 	/// </summary>
 	public void ShowCar(CarInfo info)
 	{
-		if (info != carInfo || carView == null)
+		if (info != carInfo)
 		{
 			if (carView != null)
 			{

@@ -2,7 +2,8 @@ using UnityEngine;
 
 /// <summary>
 /// The player's drift nitro. Drifting fills it (GetProgress rises to 1 over progressTime seconds
-/// of drift); a full charge fires when the drift ends and burns down the same way.
+/// of drift); a full charge is the one nitro in stock, fires when the drift ends and burns down
+/// the same way.
 /// </summary>
 public class Prop_NitroDrift : Prop_Nitro
 {
@@ -20,9 +21,9 @@ public class Prop_NitroDrift : Prop_Nitro
 			{
 				currentProgress = Mathf.Min(progressTime, currentProgress + deltaTime);
 			}
-			else if (currentProgress >= progressTime)
+			Refresh(currentProgress >= progressTime ? 1 : 0);
+			if (!car.driftState)
 			{
-				Refresh(1);
 				FireProp();
 			}
 		}

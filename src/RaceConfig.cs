@@ -28,7 +28,7 @@ public class RaceConfig
 
 	/// <summary>
 	/// A level of the chapters: its track, direction and laps, with the AI rivals of its table, each
-	/// in its own car, paint and upgrade level.
+	/// in its own car (VehicleInfo takes the rival's paint and upgrade level from its AIInfo).
 	/// </summary>
 	public static RaceConfig GetLevelConfig(LevelInfo info, VehicleInfo hero)
 	{
@@ -37,10 +37,7 @@ public class RaceConfig
 		for (int i = 0; i < aiInfos.Length; i++)
 		{
 			AIInfo aiInfo = aiInfos[i];
-			VehicleInfo vehicle = new VehicleInfo(false, aiInfo.RoleInfo.ColorName, 0, CarInfoManager.GetCarInfoById(aiInfo.CarId), aiInfo);
-			vehicle.paintInfo = aiInfo.PaintInfo;
-			vehicle.engineData = new WMCar_EngineData((float)aiInfo.UpgradeInfo.MaxSpeed, aiInfo.UpgradeInfo.RealAccele);
-			ais[i] = vehicle;
+			ais[i] = new VehicleInfo(false, aiInfo.RoleInfo.ColorName, 0, CarInfoManager.GetCarInfoById(aiInfo.CarId), aiInfo);
 		}
 		return RaceConfig.Create(info, ais);
 	}
@@ -61,6 +58,7 @@ public class RaceConfig
 			CarInfo carInfo = CarInfoManager.GetCarInfoByGID(rival.carId.Value);
 			UpgradeInfo upgrade = carInfo.UpgradeInfos[rival.carLevel.Value];
 			VehicleInfo vehicle = new VehicleInfo(false, rival.aiName, rival.aiIcon.Value, carInfo, aiInfos[i % aiInfos.Length]);
+			// The server's paint and upgrade level replace those of the table rival.
 			vehicle.paintInfo = carInfo.PaintArray[rival.carPaint.Value];
 			vehicle.engineData = new WMCar_EngineData((float)upgrade.MaxSpeed, upgrade.RealAccele);
 			ais[i] = vehicle;

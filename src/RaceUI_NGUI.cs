@@ -158,6 +158,15 @@ public class RaceUI_NGUI : RaceUIBase
 	public override void Update()
 	{
 		base.Update();
+		if (this.goTime > 0f)
+		{
+			this.goTime -= RealTime.deltaTime;
+			if (this.goTime <= 0f)
+			{
+				this.labelCountDown.gameObject.SetActive(false);
+			}
+		}
+		this.UpdateFlash();
 		RaceStatus status = this.raceManager.Status;
 		if (status != this.lastStatus)
 		{
@@ -186,15 +195,6 @@ public class RaceUI_NGUI : RaceUIBase
 				this.raceMode.OnNewStanding(this.lastStanding);
 			}
 		}
-		if (this.goTime > 0f)
-		{
-			this.goTime -= RealTime.deltaTime;
-			if (this.goTime <= 0f)
-			{
-				this.labelCountDown.gameObject.SetActive(false);
-			}
-		}
-		this.UpdateFlash();
 	}
 
 	/// <summary>

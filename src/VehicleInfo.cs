@@ -1,6 +1,6 @@
 /// <summary>
-/// One racer of a race: the driver, the car with its paint, and the engine figures of the car's
-/// current upgrade levels. Computer racers also carry their AI settings.
+/// One racer of a race: the driver, the car with its paint, and the engine figures of the car at
+/// its upgrade level. Computer racers also carry their AI settings.
 /// </summary>
 public class VehicleInfo
 {
@@ -22,7 +22,17 @@ public class VehicleInfo
 		this.aiInfo = aiInfo;
 		// The prefab under "Prefab/Vehicles/" carries the car's alias.
 		this.nameVehicle = carInfo.Alias;
-		this.paintInfo = carInfo.GetCurrentSelectedPaint();
-		this.engineData = new WMCar_EngineData(carInfo.CurrentMaxSpeed, carInfo.CurrentRealAccele);
+		// A computer racer brings its own paint and upgrade level; the player's car has its current ones.
+		if (aiInfo != null)
+		{
+			UpgradeInfo upgrade = carInfo.UpgradeInfos[aiInfo.UpgradeInfo.Level];
+			this.paintInfo = aiInfo.PaintInfo;
+			this.engineData = new WMCar_EngineData(upgrade.MaxSpeed, upgrade.RealAccele);
+		}
+		else
+		{
+			this.paintInfo = carInfo.GetCurrentSelectedPaint();
+			this.engineData = new WMCar_EngineData(carInfo.CurrentMaxSpeed, carInfo.CurrentRealAccele);
+		}
 	}
 }

@@ -1,0 +1,92 @@
+// The host: plays the engine's part to start the game. It builds what a scene holds where the game loads one by
+// name, runs frames and reads one command a line from standard input (see Help below).
+using System;
+using System.Globalization;
+using System.Linq;
+using UnityEngine;
+
+public static class Program
+{
+	const float Step = 1f / 30;
+
+	public static int Main(string[] args)
+	{
+		Host.SceneLoader = Scenes.Load;
+		Host.Reset();
+		SceneConstant.sceneIndex = (int)SceneId.Level;
+		Application.LoadLevel(SceneConstant.SCENE_COMMON);
+		Host.Advance(1f, Step);
+		string line;
+		while ((line = Console.ReadLine()) != null)
+		{
+			string[] words = line.Trim().Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+			if (words.Length == 0 || words[0].StartsWith("#"))
+			{
+				continue;
+			}
+			Console.WriteLine("> " + line.Trim());
+			if (!Run(words))
+			{
+				break;
+			}
+		}
+		Host.Reset();
+		return 0;
+	}
+
+	static bool Run(string[] w)
+	{
+		switch (w[0])
+		{
+		case "wait":
+			Host.Advance(w.Length > 1 ? Number(w[1]) : 1f, Step);
+			break;
+		case "click":
+			GameObject go = Scenes.FindActive(string.Join(" ", w.Skip(1)));
+			if (go == null)
+			{
+				Console.WriteLine("no active object " + string.Join(" ", w.Skip(1)));
+				break;
+			}
+			go.SendMessage("OnClick", SendMessageOptions.DontRequireReceiver);
+			Host.Advance(0.5f, Step);
+			break;
+		case "type":
+			GameObject field = Scenes.FindActive(w[1]);
+			field.GetComponent<UIInput>().value = string.Join(" ", w.Skip(2));
+			break;
+		case "key":
+			Input.PressKey((KeyCode)Enum.Parse(typeof(KeyCode), w[1], true));
+			Host.Advance(0.5f, Step);
+			break;
+		case "touch":
+			Input.SetTouches(new Touch(0, new Vector2(Number(w[1]), Number(w[2])), TouchPhase.Began));
+			Host.Frame(Step);
+			break;
+		case "release":
+			Input.SetTouches(Input.touches.Select(t => { t.phase = TouchPhase.Ended; return t; }).ToArray());
+			Host.Frame(Step);
+			break;
+		case "tilt":
+			Input.acceleration = new Vector3(Number(w[1]), Number(w[2]), w.Length > 3 ? Number(w[3]) : -1f);
+			break;
+		case "screen":
+			Scenes.PrintScreen();
+			break;
+		case "buttons":
+			Scenes.PrintButtons();
+			break;
+		case "quit":
+			return false;
+		default:
+			Console.WriteLine("commands: wait [s] | click <path> | type <path> <text> | key <name> | touch <x> <y> | release | tilt <x> <y> [z] | screen | buttons | quit");
+			break;
+		}
+		return true;
+	}
+
+	static float Number(string s)
+	{
+		return float.Parse(s, CultureInfo.InvariantCulture);
+	}
+}

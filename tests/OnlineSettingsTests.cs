@@ -7,8 +7,7 @@ public class OnlineSettingsTests
 {
 	public OnlineSettingsTests()
 	{
-		Host.DataPath = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "game-tests-" + System.Guid.NewGuid());
-		Host.Reset();
+		GameRun.NewWorld();
 	}
 
 	[Fact]

@@ -60,7 +60,7 @@ public class OnlineController : MonoBehaviour
 		}
 	}
 
-	public static string GetServerUrl()
+	private static string GetServerUrl()
 	{
 		string server = OnlineSettings.GetStringProperty(KEY_SERVER);
 		return "http://" + (server != null ? server : DEFAULT_SERVER) + "/";
@@ -121,28 +121,34 @@ public class OnlineController : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Sends the best time of every level raced, in the current car, with the user's profile.
-	/// Nothing waits for the answer except the user id it brings.
+	/// Called on the result window of a passed race: sends the hero's run as a record of the
+	/// level raced, with the user's profile. The server keeps each player's best per level and
+	/// car. Nothing waits for the answer except the user id it brings.
 	/// </summary>
 	public void UpdateAll()
 	{
-		int? userId = OnlineSettings.GetIntProperty(OnlineSettings.KEY_USERID);
-		CarInfo car = CarInfoManager.GetCurrentCarInfo();
 		List<EntityRecord> records = new List<EntityRecord>();
-		for (int i = 0; i < LevelInfoData.datas.Length; i++)
+		RaceManager race = RaceManager.instance;
+		if (race != null)
 		{
-			LevelInfo levelInfo = LevelInfoData.datas[i];
-			if (levelInfo.RecordTime > 0)
+			for (int i = 0; i < race.registers.Length; i++)
 			{
-				EntityRecord record = new EntityRecord();
-				record.uid = userId;
-				record.levelId = levelInfo.Id;
-				record.t = (int)(levelInfo.RecordTime * 100);
-				record.cid = car.GID;
-				record.name = GameSettings.HeroName;
-				record.icon = GameSettings.HeroHead;
-				record.skill = ArchiveInfoManager.SkillPoint;
-				records.Add(record);
+				RaceRegister hero = race.registers[i];
+				if (hero != null && hero.vehicle.isHero)
+				{
+					EntityRecord record = new EntityRecord();
+					record.uid = OnlineSettings.GetIntProperty(OnlineSettings.KEY_USERID);
+					record.levelId = LevelInfoManager.GetSelectedLevelInfo().Id;
+					// In hundredths of a second.
+					record.t = (int)(hero.totalTime * 100);
+					record.cid = hero.vehicle.carInfo.GID;
+					record.n2o = hero.TotalN2OFireCount;
+					record.crash = hero.TotalCrashRoadCount;
+					record.name = GameSettings.HeroName;
+					record.icon = GameSettings.HeroHead;
+					record.skill = ArchiveInfoManager.SkillPoint;
+					records.Add(record);
+				}
 			}
 		}
 		RequestUpdate request = new RequestUpdate();

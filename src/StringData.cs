@@ -212,5 +212,15 @@ public class StringData
 		{641, "Tap nitro for a burst of speed"},
 		{642, "Drive through nitro to refill it"},
 		{643, "Good luck!"},
+		// OnlineController: the server could not be reached, or answered error {0}
+		{650, "Cannot reach the server. Retry?"},
+		{651, "Server error {0}. Retry?"},
+		// ItemAwardRankWidget: the match states, then a free entry
+		{652, "Open"},
+		{653, "Running"},
+		{654, "Judging"},
+		{655, "Awards"},
+		{656, "Over"},
+		{657, "Free"},
 	};
 }

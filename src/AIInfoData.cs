@@ -15,10 +15,10 @@ public class AIInfoData
 	};
 
 	/// <summary>
-	/// Three rivals per normal chapter, faster cars and harder habits in later chapters (exam n
-	/// races those of chapter n, see AIInfoManager). Arguments are id, GID, chapter, role, car id,
-	/// car upgrade level, paint index, rhythm, crush, block, unfollow, rotate, nitro amount and
-	/// group.
+	/// Seven rivals per normal chapter (eight racers, as elimination needs), faster cars and harder
+	/// habits in later chapters (exam n races those of chapter n, see AIInfoManager). Arguments are
+	/// id, GID, chapter, role, car id, car upgrade level, paint index, rhythm, crush, block,
+	/// unfollow, rotate, nitro amount and group.
 	/// </summary>
 	public static readonly AIInfo[] datas = {
 		new AIInfo(0, 25001, ChapterInfoData.CPT_1, 0, 0, 0, 1, "Stale", 0, 0, 0, 3, 1, 0),
@@ -48,5 +48,41 @@ public class AIInfoData
 		new AIInfo(24, 25025, ChapterInfoData.CPT_9, 0, 12, 5, 1, "Stale", 1, 1, 1, 9, 4, 2),
 		new AIInfo(25, 25026, ChapterInfoData.CPT_9, 1, 13, 5, 2, "Surpass", 1, 1, 1, 9, 5, 2),
 		new AIInfo(26, 25027, ChapterInfoData.CPT_9, 2, 14, 5, 3, "Lead", 1, 1, 1, 9, -1, 2),
+		new AIInfo(27, 25028, ChapterInfoData.CPT_1, 3, 0, 0, 1, "Surpass", 0, 0, 0, 3, 1, 0),
+		new AIInfo(28, 25029, ChapterInfoData.CPT_1, 4, 1, 0, 2, "Stale", 0, 0, 0, 3, 1, 0),
+		new AIInfo(29, 25030, ChapterInfoData.CPT_1, 5, 2, 0, 3, "Surpass", 0, 0, 0, 3, 1, 0),
+		new AIInfo(30, 25031, ChapterInfoData.CPT_1, 6, 3, 0, 4, "Lead", 0, 0, 0, 3, 1, 0),
+		new AIInfo(31, 25032, ChapterInfoData.CPT_2, 6, 1, 1, 1, "Surpass", 0, 0, 0, 4, 2, 0),
+		new AIInfo(32, 25033, ChapterInfoData.CPT_2, 7, 2, 1, 2, "Stale", 0, 0, 0, 4, 2, 0),
+		new AIInfo(33, 25034, ChapterInfoData.CPT_2, 0, 3, 1, 3, "Surpass", 0, 0, 0, 4, 2, 0),
+		new AIInfo(34, 25035, ChapterInfoData.CPT_2, 1, 4, 1, 4, "Lead", 0, 0, 0, 4, 2, 0),
+		new AIInfo(35, 25036, ChapterInfoData.CPT_3, 1, 2, 2, 1, "Surpass", 0, 0, 0, 5, 2, 1),
+		new AIInfo(36, 25037, ChapterInfoData.CPT_3, 2, 3, 2, 2, "Stale", 0, 0, 0, 5, 2, 1),
+		new AIInfo(37, 25038, ChapterInfoData.CPT_3, 3, 4, 2, 3, "Surpass", 0, 0, 0, 5, 2, 1),
+		new AIInfo(38, 25039, ChapterInfoData.CPT_3, 4, 5, 2, 4, "Lead", 0, 0, 0, 5, 2, 1),
+		new AIInfo(39, 25040, ChapterInfoData.CPT_4, 4, 3, 2, 1, "Surpass", 0, 1, 0, 5, 3, 1),
+		new AIInfo(40, 25041, ChapterInfoData.CPT_4, 5, 4, 2, 2, "Stale", 0, 1, 0, 5, 3, 1),
+		new AIInfo(41, 25042, ChapterInfoData.CPT_4, 6, 5, 2, 3, "Surpass", 0, 1, 0, 5, 3, 1),
+		new AIInfo(42, 25043, ChapterInfoData.CPT_4, 7, 6, 2, 4, "Lead", 0, 1, 0, 5, 3, 1),
+		new AIInfo(43, 25044, ChapterInfoData.CPT_5, 7, 5, 3, 1, "Surpass", 1, 0, 0, 6, 3, 1),
+		new AIInfo(44, 25045, ChapterInfoData.CPT_5, 0, 6, 3, 2, "Stale", 1, 0, 0, 6, 3, 1),
+		new AIInfo(45, 25046, ChapterInfoData.CPT_5, 1, 7, 3, 3, "Surpass", 1, 0, 0, 6, 3, 1),
+		new AIInfo(46, 25047, ChapterInfoData.CPT_5, 2, 8, 3, 4, "Lead", 1, 0, 0, 6, 3, 1),
+		new AIInfo(47, 25048, ChapterInfoData.CPT_6, 2, 6, 3, 1, "Surpass", 1, 1, 0, 6, 3, 1),
+		new AIInfo(48, 25049, ChapterInfoData.CPT_6, 3, 7, 3, 2, "Stale", 1, 1, 0, 6, 3, 1),
+		new AIInfo(49, 25050, ChapterInfoData.CPT_6, 4, 8, 3, 3, "Surpass", 1, 1, 0, 6, 3, 1),
+		new AIInfo(50, 25051, ChapterInfoData.CPT_6, 5, 9, 3, 4, "Lead", 1, 1, 0, 6, 3, 1),
+		new AIInfo(51, 25052, ChapterInfoData.CPT_7, 5, 8, 4, 1, "Surpass", 1, 1, 0, 7, 4, 2),
+		new AIInfo(52, 25053, ChapterInfoData.CPT_7, 6, 9, 4, 2, "Stale", 1, 1, 0, 7, 4, 2),
+		new AIInfo(53, 25054, ChapterInfoData.CPT_7, 7, 10, 4, 3, "Surpass", 1, 1, 0, 7, 4, 2),
+		new AIInfo(54, 25055, ChapterInfoData.CPT_7, 0, 11, 4, 4, "Lead", 1, 1, 0, 7, 4, 2),
+		new AIInfo(55, 25056, ChapterInfoData.CPT_8, 0, 10, 4, 1, "Surpass", 1, 1, 1, 8, 4, 2),
+		new AIInfo(56, 25057, ChapterInfoData.CPT_8, 1, 11, 4, 2, "Stale", 1, 1, 1, 8, 4, 2),
+		new AIInfo(57, 25058, ChapterInfoData.CPT_8, 2, 12, 4, 3, "Surpass", 1, 1, 1, 8, 4, 2),
+		new AIInfo(58, 25059, ChapterInfoData.CPT_8, 3, 13, 4, 4, "Lead", 1, 1, 1, 8, 4, 2),
+		new AIInfo(59, 25060, ChapterInfoData.CPT_9, 3, 12, 5, 1, "Surpass", 1, 1, 1, 9, 4, 2),
+		new AIInfo(60, 25061, ChapterInfoData.CPT_9, 4, 13, 5, 2, "Stale", 1, 1, 1, 9, 4, 2),
+		new AIInfo(61, 25062, ChapterInfoData.CPT_9, 5, 14, 5, 3, "Surpass", 1, 1, 1, 9, 4, 2),
+		new AIInfo(62, 25063, ChapterInfoData.CPT_9, 6, 15, 5, 4, "Lead", 1, 1, 1, 9, 4, 2),
 	};
 }

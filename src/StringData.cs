@@ -8,7 +8,7 @@ public class StringData
 {
 	public static readonly Dictionary<int, string> datas = new Dictionary<int, string> {
 		{2, "Paused"},
-		{3, "Rate now"},
+		{3, "OK"},
 		{19, "Loading"},
 		// the default player name
 		{22, "Hero"},

@@ -13,7 +13,8 @@ public static class Program
 	{
 		Host.SceneLoader = Scenes.Load;
 		Host.Reset();
-		SceneConstant.sceneIndex = (int)SceneId.Level;
+		// The hub screen to start on: the level screen, or the SceneConstant index given.
+		SceneConstant.sceneIndex = args.Length > 0 ? int.Parse(args[0]) : (int)SceneId.Level;
 		Application.LoadLevel(SceneConstant.SCENE_COMMON);
 		Host.Advance(1f, Step);
 		string line;
@@ -52,8 +53,29 @@ public static class Program
 			Host.Advance(0.5f, Step);
 			break;
 		case "type":
+			// Typed and submitted with Enter: NGUI's input sends OnSubmit to its own object.
 			GameObject field = Scenes.FindActive(w[1]);
+			if (field == null || field.GetComponent<UIInput>() == null)
+			{
+				Console.WriteLine("no active input " + w[1]);
+				break;
+			}
 			field.GetComponent<UIInput>().value = string.Join(" ", w.Skip(2));
+			field.SendMessage("OnSubmit", SendMessageOptions.DontRequireReceiver);
+			Host.Advance(0.5f, Step);
+			break;
+		case "open":
+			if (Resources.Load(w[1]) == null)
+			{
+				Console.WriteLine("no resource " + w[1]);
+				break;
+			}
+			Scenes.Open(w[1]);
+			Host.Advance(0.5f, Step);
+			break;
+		case "where":
+			GameObject target = Scenes.FindActive(w[1]);
+			Console.WriteLine(target == null ? "no active object " + w[1] : "  " + w[1] + ": " + target.transform.position);
 			break;
 		case "key":
 			Input.PressKey((KeyCode)Enum.Parse(typeof(KeyCode), w[1], true));
@@ -79,7 +101,7 @@ public static class Program
 		case "quit":
 			return false;
 		default:
-			Console.WriteLine("commands: wait [s] | click <path> | type <path> <text> | key <name> | touch <x> <y> | release | tilt <x> <y> [z] | screen | buttons | quit");
+			Console.WriteLine("commands: wait [s] | click <path> | type <path> <text> | open <prefab> | where <path> | key <name> | touch <x> <y> | release | tilt <x> <y> [z] | screen | buttons | quit");
 			break;
 		}
 		return true;

@@ -1,5 +1,5 @@
 // What the engine's scenes would hold, built by the host where the game loads a scene by name, and the host's view of
-// the screen: the active labels and the objects that can be clicked.
+// the screen: the active labels and inputs and the objects that can be clicked.
 using System;
 using System.Linq;
 using UnityEngine;
@@ -13,6 +13,7 @@ public static class Scenes
 			BuildCommon();
 			return;
 		}
+		if (Array.Exists(TrackInfoData.datas, t => t.RoadName == name)) { RoadScene.Build(name); return; }
 		Console.WriteLine("scene " + name + " is not in this code: it loads empty");
 	}
 
@@ -58,32 +59,86 @@ public static class Scenes
 		return go.transform.parent == null ? go.name : PathOf(go.transform.parent.gameObject) + "/" + go.name;
 	}
 
-	// By its path from the root, or else by the end of its path (the last active match, the topmost on screen).
+	// By its path from the root, or else by the end of its path: the newest match, the topmost on screen; "path#n" is the
+	// n-th match, for items built from one prefab.
 	public static GameObject FindActive(string path)
 	{
-		return Host.AllObjects.Where(go => go.activeInHierarchy).LastOrDefault(go => PathOf(go) == path || PathOf(go).EndsWith("/" + path));
+		int hash = path.LastIndexOf('#');
+		GameObject[] found = Matches(hash < 0 ? path : path.Substring(0, hash));
+		if (hash < 0)
+		{
+			return found.OrderBy(go => go.GetInstanceID()).LastOrDefault();
+		}
+		int n = int.Parse(path.Substring(hash + 1));
+		return n < found.Length ? found[n] : null;
+	}
+
+	static GameObject[] Matches(string path)
+	{
+		return Host.AllObjects.Where(go => OnScreen(go) && (PathOf(go) == path || PathOf(go).EndsWith("/" + path))).ToArray();
+	}
+
+	// What a menu scene's script does to show a prefab: it goes under the panel root, and a dialog goes on the current
+	// screen's view stack, so that Escape closes it first.
+	public static GameObject Open(string path)
+	{
+		GameObject go = (GameObject)UnityEngine.Object.Instantiate(Resources.Load(path));
+		GameObject panelRoot = GameObject.FindGameObjectWithTag("PanelRoot");
+		if (panelRoot != null)
+		{
+			go.transform.parent = panelRoot.transform;
+		}
+		AbstractController dialog = go.GetComponent<AbstractController>();
+		AbstractController screen = Host.AllObjects.Where(o => o.activeInHierarchy && o.transform.parent == null)
+			.Select(o => o.GetComponent<AbstractController>()).LastOrDefault(c => c != null);
+		if (dialog != null && screen != null)
+		{
+			screen.PushView(dialog);
+		}
+		return go;
+	}
+
+	// A drawer slid out is off the screen.
+	static bool OnScreen(GameObject go)
+	{
+		for (Transform t = go.transform; t != null; t = t.parent)
+		{
+			DrawerAnimationWidget drawer = t.GetComponent<DrawerAnimationWidget>();
+			if (drawer != null && t.GetComponent<UIAnchor>().pixelOffset == drawer.positionOffSetOut)
+			{
+				return false;
+			}
+		}
+		return go.activeInHierarchy;
 	}
 
 	public static void PrintScreen()
 	{
-		foreach (GameObject go in Host.AllObjects.Where(go => go.activeInHierarchy))
+		foreach (GameObject go in Host.AllObjects.Where(OnScreen))
 		{
 			UILabel label = go.GetComponent<UILabel>();
 			if (label != null && label.enabled && label.text.Length > 0)
 			{
 				Console.WriteLine("  " + PathOf(go) + ": " + label.text.Replace("\n", " | "));
 			}
+			UIInput input = go.GetComponent<UIInput>();
+			if (input != null)
+			{
+				Console.WriteLine("  " + PathOf(go) + ": [" + input.value + "]");
+			}
 		}
 	}
 
+	// A path shared by several active objects gets "#n".
 	public static void PrintButtons()
 	{
-		foreach (GameObject go in Host.AllObjects.Where(go => go.activeInHierarchy))
+		foreach (GameObject go in Host.AllObjects.Where(OnScreen))
 		{
 			UIEventListener listener = go.GetComponent<UIEventListener>();
 			if (listener != null && listener.onClick != null)
 			{
-				Console.WriteLine("  " + PathOf(go));
+				GameObject[] same = Matches(PathOf(go));
+				Console.WriteLine("  " + PathOf(go) + (same.Length > 1 ? "#" + Array.IndexOf(same, go) : ""));
 			}
 		}
 	}

@@ -71,6 +71,7 @@ public class NewResultController : AbstractController
 				NGUITools.PlaySound(loseAudio, NGUITools.soundVolume);
             }
             resultView.UpdateResult(isNewRecord, hero.standing + 1, hero, registers, false, 0);
+            AwardRankController.SaveResult(hero);
         }
         else{
             GameSettings.MaxRaceLevelPassed = levelInfo.GID;
@@ -200,7 +201,8 @@ public class NewResultController : AbstractController
     private void BackToCarView(GameObject button)
 	{
         CarController.entry = 3;
-		SceneConstant.ShowCommonScene(1);
+        AwardRankView.FromAwardRank = SceneConstant.isAwardRank;
+		SceneConstant.ShowCommonScene(SceneConstant.isAwardRank ? 3 : 1);
     }
 
     private void Continue(GameObject button)
@@ -338,7 +340,8 @@ public class NewResultController : AbstractController
 
     private void ReturnToLevel(GameObject btn)
     {
-        SceneConstant.ShowCommonScene(0);
+        AwardRankView.FromAwardRank = SceneConstant.isAwardRank;
+        SceneConstant.ShowCommonScene(SceneConstant.isAwardRank ? 3 : 0);
     }
 
     private void ShowOnlineView(GameObject go)

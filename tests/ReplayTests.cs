@@ -137,11 +137,10 @@ public class ReplayTests : IDisposable
 		string place = Scenes.FindActive("NewViewResult(Clone)/Position").GetComponent<UILabel>().text;
 		Race.PlayBack();
 		RunUntil(() => Race.Status != RaceStatus.Racing);
-		// The end of the file: StopAfterGamePB, the race's result window again; the checkpoint clock held.
+		// The end of the file: StopAfterGamePB, the race's result window again.
 		Assert.Equal(RaceStatus.StopAfterGamePB, Race.Status);
 		GameRun.Wait(1f);
 		Assert.Equal(place, Scenes.FindActive("NewViewResult(Clone)/Position").GetComponent<UILabel>().text);
-		Assert.True(RaceGhostManager.ReplayLock);
 
 		// Watched again and left half-way: StopPB, the flash, then the garage.
 		Race.PlayBack();

@@ -48,7 +48,7 @@ public static class RoadScene
 		res.mapTexture = new Texture2D(266, 266);
 		res.leftOffset = res.rightOffset = res.topOffset = Radius + MapMargin;
 		go.SetActive(true);
-		Console.WriteLine("road " + name + ": a loop of " + Points + " points, " + Mathf.RoundToInt(2f * Mathf.PI * Radius) + " long");
+		Console.WriteLine("road " + name + ": a loop of " + Points + " track points, " + (2f * Radius) + " across");
 	}
 
 	static GameObject Child(GameObject parent, string name)

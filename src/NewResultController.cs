@@ -187,6 +187,7 @@ public class NewResultController : AbstractController
     {
         this.resultView = base.GetComponent<NewResultView>();
         this.resultView.delBackToCarView = new UIEventListener.VoidDelegate(this.BackToCarView);
+        this.delBack = this.resultView.delBackToCarView;
         this.resultView.delRetry = new UIEventListener.VoidDelegate(Retry);
         this.resultView.delContinue = new UIEventListener.VoidDelegate(Continue);
         this.resultView.delReturnToLevel = new UIEventListener.VoidDelegate(ReturnToLevel);

@@ -29,6 +29,7 @@ public class NewResultView : AbstractView
 	public ImageButtonWidget btnContinue;
 	public ImageButtonWidget btnReturnToLevel;
 	public ImageButtonWidget btnViewOnline;
+	public ImageButtonWidget btnReplay;
 
 	public UIEventListener.VoidDelegate delBackToCarView;
 	public UIEventListener.VoidDelegate delRetry;
@@ -55,6 +56,15 @@ public class NewResultView : AbstractView
 		btnContinue.SetDelegate(delContinue);
 		btnReturnToLevel.SetDelegate(delReturnToLevel);
 		btnViewOnline.SetDelegate(delViewOnline);
+		btnReplay.SetDelegate(Replay);
+	}
+
+	/// <summary>
+	/// Plays the race just run again from its recording.
+	/// </summary>
+	private void Replay(GameObject button)
+	{
+		((RaceGhostManager)RaceManager.instance).PlayBack();
 	}
 
 	/// <summary>

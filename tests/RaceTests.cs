@@ -213,7 +213,7 @@ public class RaceTests : IDisposable
 		Assert.Equal(Hero.totalTime, level.RecordTime);
 		Assert.Equal(4 - place, level.UnlockStars);
 
-		GameRun.Click("BackToCarView");
+		Input.PressKey(KeyCode.Escape);
 		GameRun.Wait(1f);
 		Assert.Equal(SceneConstant.SCENE_COMMON, Application.loadedLevelName);
 		Assert.NotNull(Scenes.FindActive("BtnStart"));

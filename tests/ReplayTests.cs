@@ -92,13 +92,10 @@ public class ReplayTests : IDisposable
 	public void TheReplayMovesTheCarsThroughTheRecordedPositionsWhileTheScenicCamerasSwitch()
 	{
 		StartRace();
-		// The road scene's scenic cameras (the Player's road holds a manager without cameras).
-		UnityEngine.Object.Instantiate(Resources.Load("Race/EnvCameras"));
 		Dictionary<int, List<Vector3>> raced = Race.cars.ToDictionary(car => car.carId, car => new List<Vector3>());
 		RaceToTheFinish(raced);
 
-		Assert.Equal(Playback.ReadError.READ_ERROR_NONE, Race.PlayBack());
-		GameRun.Wait(0.5f);
+		GameRun.Click("Replay");
 		Assert.Equal(RaceStatus.Racing, Race.Status);
 		Assert.False(RaceManager.IsNormal);
 		Assert.Null(Scenes.FindActive("NewViewResult(Clone)/Position"));

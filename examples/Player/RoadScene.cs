@@ -28,7 +28,7 @@ public static class RoadScene
 		box.center = new Vector3(0f, -0.5f, 0f);
 		box.size = new Vector3(2f * Radius + 100f, 1f, 2f * Radius + 100f);
 
-		new GameObject("EnvCameras").AddComponent<EnvCameraManager>().envCameras = new EnvCamera[0];
+		UnityEngine.Object.Instantiate(Resources.Load("Race/EnvCameras"));
 
 		GameObject ambience = new GameObject("Ambience");
 		ambience.AddComponent<AudioSource>().clip = Resources.Load<AudioClip>("Race/Sounds/Ambience");

@@ -167,7 +167,7 @@ public class NitroPoint_Manager : MonoBehaviour
 		
 		public void SetEatTimes(ArrayList state)
 		{
-			for(int index=0;index<totalCount && index<state.Count;index++)
+			for(int index=0;index<totalCount;index++)
 			{
 				// A state value of 1 shows the pickup; eatTimes is left unchanged.
 				if((int)state[index] == 1)

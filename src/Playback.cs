@@ -118,7 +118,7 @@ public class Playback{
 		byte state = 0;
 
 		byte[] b = new byte[8]{128,64,32,16,8,4,2,1};
-		for(int j = 0;j < times.Length && j < 8;j++)
+		for(int j = 0;j < times.Length;j++)
 	   	{
 			if(times[j] <= 0.0f)
 			{

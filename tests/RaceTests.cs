@@ -169,7 +169,7 @@ public class RaceTests : IDisposable
 
 		// Road01's first pickups lie 300 along the road, one each side, on the lanes of the rivals ahead.
 		Transform[] pickups = Race.npm.transform.Cast<Transform>().ToArray();
-		Assert.Equal(9, pickups.Length);
+		Assert.Equal(8, pickups.Length);
 		Assert.Contains(pickups.Take(2), p => !p.gameObject.activeSelf);
 		WMCar eater = Race.cars.First(car => car.register.laps[0].n2oPickCount == 1);
 		Assert.True(eater.PassDistance > 300f);

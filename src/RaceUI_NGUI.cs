@@ -96,6 +96,11 @@ public class RaceUI_NGUI : RaceUIBase
 
 	private UIEventListener.VoidDelegate flashHandler;
 
+	/// <summary>
+	/// Set while the race pauses on an empty nitro, so the pause window is the nitro shop.
+	/// </summary>
+	private bool nitroShop;
+
 	public override void Setup(RaceManager mgr)
 	{
 		base.Setup(mgr);
@@ -297,9 +302,41 @@ public class RaceUI_NGUI : RaceUIBase
 		this.SwitchInputSensor();
 	}
 
+	/// <summary>
+	/// Once the race's nitro is spent, each fire takes one from the player's own; with none of that
+	/// either, the race pauses on the nitro shop (not in an award-rank match, which pauses only to quit).
+	/// </summary>
 	public override void NitroFire()
 	{
-		this.watchCar.stockNitro.FireProp();
+		RandomProp nitro = this.watchCar.stockNitro;
+		if (nitro.Count == 0 && GameSettings.CountN2O > 0)
+		{
+			GameSettings.AddCountN2O(-1);
+			nitro.Add(1);
+		}
+		else if (nitro.Count == 0 && !SceneConstant.isAwardRank)
+		{
+			this.nitroShop = true;
+			this.PauseRace();
+			this.nitroShop = false;
+			return;
+		}
+		nitro.FireProp();
+	}
+
+	public override void ShowPauseWindow()
+	{
+		if (!this.nitroShop)
+		{
+			base.ShowPauseWindow();
+			return;
+		}
+		AbstractController shop = null;
+		shop = NewN2OPauseController.Create(delegate(GameObject go)
+		{
+			shop.Remove();
+			this.ContinueRace();
+		});
 	}
 
 	public override void SwitchCameraView()

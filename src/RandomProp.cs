@@ -38,6 +38,11 @@ public abstract class RandomProp
 		this.count += count;
 	}
 
+	public int Count
+	{
+		get { return count; }
+	}
+
 	public bool CouldFire()
 	{
 		return count > 0 && !actived && currentCoolTime <= 0f;

@@ -364,27 +364,26 @@ public class RaceTests : IDisposable
 	}
 
 	[Fact]
-	public void TheNitroShopWhilePausedBuysThroughTheBillingAnswer()
+	public void OnceTheRacesNitroIsSpentTheButtonTakesThePlayersOwnThenPausesOnTheNitroShop()
 	{
-		// Nothing in the game opens this screen (NewN2OPauseController.Create has no caller): the test opens it on
-		// the paused race with a resume that closes it.
 		StartRacing(0);
-		GameRun.Click("BtnPause");
-		AbstractController shop = null;
-		shop = NewN2OPauseController.Create(go =>
-		{
-			shop.Remove();
-			Race.raceUI.ContinueRace();
-		});
-		GameRun.Wait(0.5f);
+		Host.Advance(12f, 0.1f);
+		Hero.stockNitro.Refresh(0);
+		GameSettings.CountN2O = 1;
+		Hold(Nitro, 0.1f);
+		Assert.True(Hero.carNitro);
+		Assert.Equal(0, GameSettings.CountN2O);
+		Host.Advance(10f, 0.1f);
+		Hold(Nitro, 0.1f);
+		Assert.Equal(RaceStatus.Paused, Race.Status);
+		Assert.Null(Scenes.FindActive("ViewPause(Clone)"));
 		Assert.Equal("x30", Text("ViewN2OPause(Clone)/Item0/Amount"));
-		int n2o = GameSettings.CountN2O;
 		GameRun.Click("Item0/Buy");
-		Assert.Equal(n2o, GameSettings.CountN2O);
+		Assert.Equal(0, GameSettings.CountN2O);
 		Assert.Equal(RaceStatus.Paused, Race.Status);
 		Billing.AnswerPaid = true;
 		GameRun.Click("Item0/Buy");
-		Assert.Equal(n2o + 30, GameSettings.CountN2O);
+		Assert.Equal(30, GameSettings.CountN2O);
 		Assert.Null(Scenes.FindActive("ViewN2OPause(Clone)"));
 		Assert.Equal(RaceStatus.Resume, Race.Status);
 	}

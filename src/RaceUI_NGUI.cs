@@ -303,23 +303,31 @@ public class RaceUI_NGUI : RaceUIBase
 	}
 
 	/// <summary>
-	/// Once the race's nitro is spent, each fire takes one from the player's own; with none of that
-	/// either, the race pauses on the nitro shop (not in an award-rank match, which pauses only to quit).
+	/// Once the race's nitro is spent, a press that can fire (no nitro burning or cooling) takes one
+	/// from the player's own; with none of that either, the race pauses on the nitro shop (not in an
+	/// award-rank match, which pauses only to quit).
 	/// </summary>
 	public override void NitroFire()
 	{
 		RandomProp nitro = this.watchCar.stockNitro;
-		if (nitro.Count == 0 && GameSettings.CountN2O > 0)
+		if (nitro.Count == 0)
 		{
-			GameSettings.AddCountN2O(-1);
+			// One lent to ask whether this press could fire.
 			nitro.Add(1);
-		}
-		else if (nitro.Count == 0 && !SceneConstant.isAwardRank)
-		{
-			this.nitroShop = true;
-			this.PauseRace();
-			this.nitroShop = false;
-			return;
+			bool couldFire = nitro.CouldFire();
+			nitro.Add(-1);
+			if (couldFire && GameSettings.CountN2O > 0)
+			{
+				GameSettings.AddCountN2O(-1);
+				nitro.Add(1);
+			}
+			else if (couldFire && !SceneConstant.isAwardRank)
+			{
+				this.nitroShop = true;
+				this.PauseRace();
+				this.nitroShop = false;
+				return;
+			}
 		}
 		nitro.FireProp();
 	}
@@ -400,7 +408,8 @@ public class RaceUI_NGUI : RaceUIBase
 
 	public void UpdatePositionInfo()
 	{
-		this.labelPosition.text = (this.watchCar.standing + 1) + "/" + this.raceManager.PlayerCount;
+		// A hero knocked out keeps the standing it was cut at, past the cars left in the race.
+		this.labelPosition.text = (this.watchCar.standing + 1) + "/" + Mathf.Max(this.watchCar.standing + 1, this.raceManager.PlayerCount);
 	}
 
 	/// <summary>

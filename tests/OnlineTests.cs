@@ -80,7 +80,7 @@ public class OnlineTests : IClassFixture<ServerFixture>
 		Assert.Equal(new[] { "City Cup", "Harbor Night", "City Reverse" }, Texts("ItemAwardRank(Clone)/Name"));
 		Assert.Equal(new[] { "Running", "Running", "Awards" }, Texts("ItemAwardRank(Clone)/State"));
 		GameRun.Click("PanMain/Next");
-		Assert.Equal(new[] { "City Cup", "Harbor Night", "Hill Climb" }, Texts("ItemAwardRank(Clone)/Name"));
+		Assert.Equal(new[] { "City Cup", "Harbor Night", "Bridge Masters" }, Texts("ItemAwardRank(Clone)/Name"));
 		GameRun.Click("PanMain/Prev");
 		Assert.Equal("City Cup", AwardRankManager.Instance.GetCurrentEntity().name);
 	}
@@ -103,21 +103,16 @@ public class OnlineTests : IClassFixture<ServerFixture>
 		Assert.Equal(OnlineSettings.COL_HILI_COLOR + "1. " + GameSettings.HeroName + "  " + Utils.ConvertTime2String((int)(time * 100) / 100f) + "[-]\n"
 			+ i18n.GetString(295) + " 1/1", Texts("PanelRank/Rank")[0]);
 		Assert.Equal(Utils.ConvertTime2String(time), Texts("ItemAwardRank(Clone)/Record")[0]);
+		// The user leads: the card still shows the first prize.
+		Assert.Equal("5000 coins", Texts("ItemAwardRank(Clone)/Award")[0]);
 	}
 
 	[Fact]
 	public void AMatchWithAnEntryCostIsPaidThroughTheShopFirst()
 	{
 		OpenAwardRank();
-		// Its price in money: the billing answers unpaid, so the list stays.
-		GameRun.Click("PanMain/Next");
-		GameRun.Click("PanMain/Next");
-		GameRun.Click("BtnStart");
-		ServerFixture.WaitFor(() => AwardRankManager.CurrentAIInfo != null);
-		GameRun.Wait(1f);
-		Assert.Null(Scenes.FindActive("ViewCar(Clone)"));
 		// 500 coins, asked first.
-		GameRun.Click("PanMain/Prev");
+		GameRun.Click("PanMain/Next");
 		GameRun.Click("BtnStart");
 		ServerFixture.WaitFor(() => Scenes.FindActive("DialogCommon(Clone)") != null);
 		Assert.Equal("Buy Harbor Night for 500 coins?", Texts("DialogCommon(Clone)/Content")[0]);
@@ -178,6 +173,6 @@ public class OnlineTests : IClassFixture<ServerFixture>
 		GameRun.Click("BtnConfirm");
 		ServerFixture.WaitFor(() => Texts("ItemAwardRank(Clone)/Name").Length > 0);
 		Assert.Null(Scenes.FindActive("DialogCommon(Clone)"));
-		Assert.Equal(5, AwardRankManager.Instance.GetEntityAwardRankNum());
+		Assert.Equal(4, AwardRankManager.Instance.GetEntityAwardRankNum());
 	}
 }

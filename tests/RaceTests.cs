@@ -104,6 +104,7 @@ public class RaceTests : IDisposable
 		GameRun.Wait(2f);
 		Assert.Equal(RaceStatus.Racing, Race.Status);
 		Assert.Equal("GO", Text("Control/Count"));
+		Assert.NotNull(Scenes.FindActive("P0/Lap1"));
 		Assert.Equal("1/1", Text("Control/Racing/Lap"));
 		Assert.Equal(1f, Time.timeScale);
 		GameRun.Wait(2f);
@@ -273,6 +274,18 @@ public class RaceTests : IDisposable
 		GameRun.Wait(1f);
 		Assert.NotNull(Scenes.FindActive("NewViewResult(Clone)"));
 		Assert.NotNull(Scenes.FindActive("DialogRate(Clone)"));
+		// Rate opens the store page; coming back after over 10 s pays once, sooner nothing.
+		GameRun.Click("DialogRate(Clone)/BtnConfirm");
+		int coins = GameSettings.CountCoin, nitro = GameSettings.CountN2O;
+		Host.Away(5f);
+		Assert.Equal(coins, GameSettings.CountCoin);
+		Host.Away(11f);
+		GameRun.Wait(0.5f);
+		Assert.Equal("add 10000 coins and 10 nitros", Text("WidgetToast(Clone)/Msg"));
+		Assert.Equal(coins + 10000, GameSettings.CountCoin);
+		Assert.Equal(nitro + 10, GameSettings.CountN2O);
+		Host.Away(11f);
+		Assert.Equal(coins + 10000, GameSettings.CountCoin);
 	}
 
 	[Fact]
@@ -323,8 +336,12 @@ public class RaceTests : IDisposable
 		// A hero knocked out drives on (the game leaves that case open); the rivals stop.
 		Assert.All(out1.Where(car => car.IsAutoDriver), car => Assert.False(car.enabled));
 		Assert.All(out1, car => Assert.False(car.mapIndicator.gameObject.activeSelf));
+		// The hero brakes and is cut at the next lap: its position reads within the count.
+		Input.SetTouches(new Touch(1, Brake, TouchPhase.Began));
 		RaceUntil(() => Race.PlayerCount == 4, 80f);
 		Assert.Equal(Race.cars[4].register.vehicle.namePlayer + "\n" + Race.cars[5].register.vehicle.namePlayer, Text("Control/Kickout/Label"));
+		Assert.True(Hero.standing >= 4);
+		Assert.Equal(Hero.standing + 1 + "/" + (Hero.standing + 1), Text("Control/Racing/Position"));
 	}
 
 	[Fact]
@@ -373,6 +390,13 @@ public class RaceTests : IDisposable
 		Hold(Nitro, 0.1f);
 		Assert.True(Hero.carNitro);
 		Assert.Equal(0, GameSettings.CountN2O);
+		// Presses while it burns neither take the player's nitro nor pause.
+		GameSettings.CountN2O = 1;
+		Hold(Nitro, 0.1f);
+		Assert.Equal(1, GameSettings.CountN2O);
+		GameSettings.CountN2O = 0;
+		Hold(Nitro, 0.1f);
+		Assert.Equal(RaceStatus.Racing, Race.Status);
 		Host.Advance(10f, 0.1f);
 		Hold(Nitro, 0.1f);
 		Assert.Equal(RaceStatus.Paused, Race.Status);
@@ -407,20 +431,30 @@ public class RaceTests : IDisposable
 	{
 		StartRace(0);
 		GameRun.Wait(2f);
-		Assert.Equal("Valtomu", EngineClip());
+		Assert.Equal("Valtomu", Engine().clip.name);
 		GameRun.Wait(1.6f);
-		Assert.Equal("OnVeryLow", EngineClip());
+		Assert.Equal("OnVeryLow", Engine().clip.name);
+		float pitch = Engine().pitch;
+		GameRun.Wait(0.3f);
+		Assert.True(Engine().pitch > pitch);
 		Host.Advance(20f, 0.1f);
-		Assert.Equal("OnHigh", EngineClip());
+		Assert.Equal("OnHigh", Engine().clip.name);
+		// Nitro takes the top gear's pitch up; once it is spent the pitch falls back.
+		pitch = Engine().pitch;
+		Hold(Nitro, 0.1f);
+		RaceUntil(() => !Hero.carNitro, 10f);
+		Assert.True(Engine().pitch > pitch);
+		pitch = Engine().pitch;
+		GameRun.Wait(0.5f);
+		Assert.True(Engine().pitch < pitch);
 		Input.SetTouches(new Touch(1, Brake, TouchPhase.Began));
 		GameRun.Wait(0.1f);
-		Assert.Equal("OffHigh", EngineClip());
+		Assert.Equal("OffHigh", Engine().clip.name);
 	}
 
-	static string EngineClip()
+	static AudioSource Engine()
 	{
-		AudioSource engine = Race.sound.GetComponents<AudioSource>().First(a => a.isPlaying && a.clip.name.StartsWith("O") || a.clip != null && a.clip.name == "Valtomu");
-		return engine.clip.name;
+		return Race.sound.GetComponents<AudioSource>().First(a => a.isPlaying && (a.clip.name.StartsWith("O") || a.clip.name == "Valtomu"));
 	}
 
 	[Fact]

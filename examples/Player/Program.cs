@@ -98,10 +98,18 @@ public static class Program
 		case "buttons":
 			Scenes.PrintButtons();
 			break;
+		case "sound":
+			Scenes.PrintSound();
+			break;
+		case "away":
+			// The app in the background for that much real time, as when the player leaves for another app and returns.
+			Host.Away(Number(w[1]));
+			Host.Advance(0.5f, Step);
+			break;
 		case "quit":
 			return false;
 		default:
-			Console.WriteLine("commands: wait [s] | click <path> | type <path> <text> | open <prefab> | where <path> | key <name> | touch <x> <y> | release | tilt <x> <y> [z] | screen | buttons | quit");
+			Console.WriteLine("commands: wait [s] | click <path> | type <path> <text> | open <prefab> | where <path> | key <name> | touch <x> <y> | release | tilt <x> <y> [z] | screen | buttons | sound | away <s> | quit");
 			break;
 		}
 		return true;

@@ -1,6 +1,7 @@
 // What a road scene would hold, built by the host when the game loads a road by name (TrackInfo.RoadName): RaceResource
-// with its prefab references, WMRaceWay on a closed loop of track points, a flat road collider on layer 11 and the
-// scenic camera manager. Every road is the same loop here; the track table's pickups and gates fit on it.
+// with its prefab references, WMRaceWay on a closed loop of track points with the lap markers on the first, a flat road
+// collider on layer 11 and the scenic camera manager. Every road is the same loop here; the track table's pickups and
+// gates fit on it.
 using System;
 using UnityEngine;
 
@@ -18,6 +19,11 @@ public static class RoadScene
 		{
 			float angle = 2f * Mathf.PI * i / Points;
 			Child(road, "P" + i).transform.position = new Vector3(Radius * (float)Math.Cos(angle), 0f, Radius * (float)Math.Sin(angle));
+		}
+		// The lap markers over the start line (LapFont), plain objects.
+		for (int i = 1; i <= 3; i++)
+		{
+			Child(road.transform.GetChild(0).gameObject, "Lap" + i).transform.localPosition = Vector3.zero;
 		}
 		WMRaceWay raceway = road.AddComponent<WMRaceWay>();
 

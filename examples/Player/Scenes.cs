@@ -1,6 +1,7 @@
 // What the engine's scenes would hold, built by the host where the game loads a scene by name, and the host's view of
-// the screen: the active labels and inputs and the objects that can be clicked.
+// the screen: the active labels and inputs and the objects that can be clicked, and of the speakers: the sounds playing.
 using System;
+using System.Globalization;
 using System.Linq;
 using UnityEngine;
 
@@ -125,6 +126,18 @@ public static class Scenes
 			if (input != null)
 			{
 				Console.WriteLine("  " + PathOf(go) + ": [" + input.value + "]");
+			}
+		}
+	}
+
+	// What the speakers play: the audio sources playing, with their clip, pitch and volume.
+	public static void PrintSound()
+	{
+		foreach (AudioSource a in Host.AllObjects.Where(go => go.activeInHierarchy).SelectMany(go => go.GetComponents<AudioSource>()))
+		{
+			if (a.isPlaying)
+			{
+				Console.WriteLine(string.Format(CultureInfo.InvariantCulture, "  {0}: {1} pitch {2:0.00} volume {3:0.00}", PathOf(a.gameObject), a.clip.name, a.pitch, a.volume));
 			}
 		}
 	}

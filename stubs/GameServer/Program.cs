@@ -213,7 +213,8 @@ List<JsonNode> Rank(JsonObject q)
 	return results.Where(r => (int)r["matchId"] == (int)q["matchId"]).OrderBy(r => (int)r["matchTime"]).ToList();
 }
 
-// The prizes by place with who holds each, then the user's own place when it wins nothing.
+// The prizes by place with who holds each, then the user's own place as a row of its own, flagged isUser, with the
+// prize it wins (awardType 0 for none).
 JsonArray Awards(JsonNode m, int? me)
 {
 	List<JsonNode> rank = Rank(m.AsObject());
@@ -221,18 +222,18 @@ JsonArray Awards(JsonNode m, int? me)
 	int mine = Position(rank, "userId", me);
 	for (int i = 0; i < prizes.Count; i++)
 	{
-		list.Add(Place(prizes[i].DeepClone().AsObject(), i));
+		list.Add(Place(prizes[i].DeepClone().AsObject(), i, false));
 	}
-	if (mine >= prizes.Count)
+	if (mine >= 0)
 	{
-		list.Add(Place(new JsonObject { ["award"] = "", ["awardType"] = 0 }, mine));
+		list.Add(Place(mine < prizes.Count ? prizes[mine].DeepClone().AsObject() : new JsonObject { ["award"] = "", ["awardType"] = 0 }, mine, true));
 	}
 	return list;
 
-	JsonObject Place(JsonObject row, int i)
+	JsonObject Place(JsonObject row, int i, bool user)
 	{
 		row["matchNo"] = i + 1;
-		row["isUser"] = i == mine;
+		row["isUser"] = user;
 		if (i < rank.Count)
 		{
 			row["userName"] = rank[i]["userName"]?.DeepClone();

@@ -109,6 +109,14 @@ namespace UnityEngine
 				Call(mb, "OnApplicationPause", paused, true);
 		}
 
+		// The app in the background for that much real time, no frame run, and back.
+		public static void Away(float seconds)
+		{
+			ApplicationPause(true);
+			Time.realTime += seconds;
+			ApplicationPause(false);
+		}
+
 		static void LoadLevel()
 		{
 			var name = Application.pendingLevel;

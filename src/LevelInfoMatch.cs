@@ -5,20 +5,9 @@
 /// </summary>
 public class LevelInfoMatch : LevelInfo
 {
-	private int mMatchId;
-
 	public LevelInfoMatch(int id, int gid, int matchId, int chapterId, int trackId, int trackDir, int trackLap, int recordTime)
 		: base(id, gid, chapterId, 0, ModeInfoData.RACE_RANK, trackId, trackDir, trackLap, 0f, 0f, 0f, LevelInfoData.NO_LIMIT, ShopInfoData.GOOD_TKT_FREE)
 	{
-		this.mMatchId = matchId;
 		this.mRecordTime = recordTime;
-	}
-
-	public int MatchId
-	{
-		get
-		{
-			return this.mMatchId;
-		}
 	}
 }

@@ -3,12 +3,11 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// Buying through the items' own calls (CarInfo, PaintInfo, ChapterInfo, BuyInfoModel) and Payment, with no screen:
-// the confirm dialog and the toasts are the game's own prefabs; the billing stand-in answers unpaid unless a test says.
+// Buying through the items' own calls (CarInfo, BuyInfoModel) and Payment, with no screen, where the screens' tests
+// do not reach: the confirm dialog and the toasts are the game's own prefabs; the billing stand-in answers unpaid unless
+// a test says.
 public class BuyingTests : IDisposable
 {
-	int updated;
-
 	public BuyingTests()
 	{
 		GameRestart.NewGame();
@@ -17,11 +16,6 @@ public class BuyingTests : IDisposable
 	public void Dispose()
 	{
 		GameRestart.NewGame();
-	}
-
-	void Updated(GameObject go)
-	{
-		this.updated++;
 	}
 
 	static void Confirm()
@@ -38,74 +32,11 @@ public class BuyingTests : IDisposable
 	}
 
 	[Fact]
-	public void ACarBoughtForCoinsIsKept()
-	{
-		CarInfo car = CarInfoData.datas[CarInfoData.CAR_TESLA];
-		GameSettings.CountCoin = 30000;
-		car.UnlockCar(null, Updated);
-		Confirm();
-		Assert.Equal(2000, GameSettings.CountCoin);
-		Assert.False(car.IsLocked);
-		Assert.Equal(1, this.updated);
-		Assert.Contains(car.CarName + " is yours!", Toasts());
-		GameRestart.Restart();
-		Assert.False(CarInfoData.datas[CarInfoData.CAR_TESLA].IsLocked);
-		Assert.Equal(2000, GameSettings.CountCoin);
-	}
-
-	[Fact]
-	public void TooFewCoinsBuyNothingAndTheCarCanBeTriedAgain()
-	{
-		CarInfo car = CarInfoData.datas[CarInfoData.CAR_TESLA];
-		GameSettings.CountCoin = 27999;
-		car.UnlockCar(null, Updated);
-		Confirm();
-		Assert.Equal(27999, GameSettings.CountCoin);
-		Assert.True(car.IsLocked);
-		Assert.Equal(0, this.updated);
-		Assert.Contains(i18n.GetString((int)StringEnum.CoinNotEnough), Toasts());
-		GameSettings.CountCoin = 28000;
-		car.UnlockCar(null, Updated);
-		Confirm();
-		Assert.False(car.IsLocked);
-		Assert.Equal(0, GameSettings.CountCoin);
-	}
-
-	[Fact]
-	public void APaintBoughtForCoinsIsKept()
-	{
-		PaintInfo paint = CarInfoData.datas[0].PaintArray[1];
-		Assert.True(paint.IsLocked);
-		Assert.False(CarInfoData.datas[0].PaintArray[0].IsLocked);
-		GameSettings.CountCoin = 20000;
-		paint.UnlockPaint(null, Updated);
-		Assert.Equal(2000, GameSettings.CountCoin);
-		Assert.False(paint.IsLocked);
-		Assert.Equal(1, this.updated);
-		Assert.Contains(string.Format("{0} unlocked!", CarInfoData.datas[0].CarName + paint.PaintName), Toasts());
-		GameRestart.Restart();
-		Assert.False(CarInfoData.datas[0].PaintArray[1].IsLocked);
-	}
-
-	[Fact]
-	public void AnUpgradeBoughtForCoinsRaisesBothLevelsUpToTheTop()
+	public void UpgradesGoUpToTheTopLevelAndNoFurther()
 	{
 		CarInfo car = CarInfoData.datas[0];
-		int price = car.UpgradeCarCurrency;
-		Assert.Equal(car.UpgradeInfos[1].MaxSpeedShopInfo.PharseCurrency + car.UpgradeInfos[1].AcceleShopInfo.PharseCurrency, price);
-		GameSettings.CountCoin = price;
-		car.UpgradeCar(null, Updated);
-		Confirm();
-		Assert.Equal(0, GameSettings.CountCoin);
-		Assert.Equal(1, car.CurrentMaxSpeedLevel);
-		Assert.Equal(1, car.CurrentAcceleLevel);
-		Assert.Equal(car.UpgradeInfos[1].MaxSpeed, car.CurrentMaxSpeed);
-		Assert.Contains(car.CarName + " upgraded to level 1!", Toasts());
-		GameRestart.Restart();
-		car = CarInfoData.datas[0];
-		Assert.Equal(1, car.CurrentAcceleLevel);
 		GameSettings.CountCoin = 1000000;
-		for (int level = 2; level <= UpgradeInfoData.LEVEL_MAX; level++)
+		for (int level = 1; level <= UpgradeInfoData.LEVEL_MAX; level++)
 		{
 			car.UpgradeCar(null, null);
 			Confirm();
@@ -115,44 +46,6 @@ public class BuyingTests : IDisposable
 		int coins = GameSettings.CountCoin;
 		car.UpgradeCar(null, null);
 		Assert.Equal(coins, GameSettings.CountCoin);
-	}
-
-	[Fact]
-	public void AChapterBoughtForCoinsOpensItsFirstLevel()
-	{
-		ChapterInfo chapter = ChapterInfoData.datas[ChapterInfoData.CPT_2];
-		Assert.True(chapter.IsLocked());
-		GameSettings.CountCoin = 9000;
-		chapter.UnlockChapter(null, Updated);
-		Assert.Equal(1000, GameSettings.CountCoin);
-		Assert.False(chapter.IsLocked());
-		Assert.Equal(0, chapter.CurrentUnlockLevel);
-		Assert.Contains(chapter.NameString + " unlocked!", Toasts());
-		chapter.UnlockChapter(null, Updated);
-		Assert.Equal(1000, GameSettings.CountCoin);
-		GameRestart.Restart();
-		Assert.False(ChapterInfoData.datas[ChapterInfoData.CPT_2].IsLocked());
-	}
-
-	[Fact]
-	public void AMoneyCarUnpaidStaysLockedAndPaidIsGrantedOnce()
-	{
-		CarInfo car = CarInfoData.datas[CarInfoData.CAR_PSCH911];
-		car.UnlockCar(null, Updated);
-		Assert.True(car.IsLocked);
-		Assert.Equal(0, this.updated);
-		Assert.False(Payment.IsPaying());
-		Assert.Equal(0, Payment.CurrencyPayedBy3RD);
-		Assert.Equal(GameData.VAL_INIT_COIN, GameSettings.CountCoin);
-		Assert.Contains(i18n.GetString((int)StringEnum.PayFailed), Toasts());
-		Billing.AnswerPaid = true;
-		car.UnlockCar(null, Updated);
-		Assert.False(car.IsLocked);
-		Assert.Equal(1, this.updated);
-		Assert.Equal(car.BuyShopInfo.BuyInfo.Currency, Payment.CurrencyPayedBy3RD);
-		Assert.Equal(GameData.VAL_INIT_COIN, GameSettings.CountCoin);
-		GameRestart.Restart();
-		Assert.False(CarInfoData.datas[CarInfoData.CAR_PSCH911].IsLocked);
 	}
 
 	[Fact]

@@ -36,25 +36,6 @@ public class LookupTests : IDisposable
 	}
 
 	[Fact]
-	public void TheCurrentCarAndPaintAreKeptAndTheChoiceWraps()
-	{
-		Assert.Equal(0, CarInfoManager.CurrentCarId());
-		CarInfoManager.ChangeCar(-1);
-		Assert.Equal(CarInfoData._ID_MAX - 1, CarInfoManager.GetCurrentCarInfo().Id);
-		CarInfo car = CarInfoManager.GetCurrentCarInfo();
-		Assert.Same(car.PaintArray[3], car.ChangePaint(3));
-		GameRestart.Restart();
-		car = CarInfoManager.GetCurrentCarInfo();
-		Assert.Equal(CarInfoData._ID_MAX - 1, car.Id);
-		Assert.Same(car.PaintArray[3], car.GetCurrentSelectedPaint());
-		Assert.Same(car.PaintArray[0], car.ChangePaint(PaintInfoData.PAINT_COUNT));
-		CarInfoManager.ChangeCar(1);
-		GameRestart.Restart();
-		Assert.Equal(0, CarInfoManager.CurrentCarId());
-		Assert.Equal(0, CarInfoData.datas[CarInfoData._ID_MAX - 1].GetCurrentSelectedPaintIndex());
-	}
-
-	[Fact]
 	public void ChaptersHoldTheirLevelsAndTheChosenLevelIsKept()
 	{
 		for (int c = 0; c < ChapterInfoData._ID_MAX; c++)

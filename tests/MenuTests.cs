@@ -93,6 +93,9 @@ public class MenuTests : IDisposable
 		GameRestart.Restart();
 		Open((int)SceneId.Main);
 		Assert.Equal(CarInfoData.datas[1].CarName, Text("TitleBar/Title"));
+		GameRun.Click("BtnPrev");
+		GameRun.Click("BtnPrev");
+		Assert.Equal(CarInfoData.datas[CarInfoData._ID_MAX - 1].CarName, Text("TitleBar/Title"));
 	}
 
 	[Fact]

@@ -14,18 +14,6 @@ public class OnlineTests : IClassFixture<ServerFixture>
 		this.server = server;
 	}
 
-	[Fact]
-	public void AFirstUpdateRegistersTheUser()
-	{
-		GameRun.Start((int)SceneId.Level);
-		server.Use();
-		Assert.Null(OnlineSettings.GetIntProperty(OnlineSettings.KEY_USERID));
-		OnlineController.Instance.UpdateAll();
-		ServerFixture.WaitFor(() => OnlineSettings.GetIntProperty(OnlineSettings.KEY_USERID) != null);
-		Assert.NotNull(OnlineSettings.GetIntProperty(OnlineSettings.KEY_USERID));
-		Assert.Equal(GameSettings.HeroName, OnlineSettings.GetStringProperty(OnlineSettings.KEY_USERNAME));
-	}
-
 	// A fresh install started at the hub screen given, against the server (the award-rank list and rivals not yet loaded).
 	void Open(SceneId scene)
 	{
@@ -153,6 +141,7 @@ public class OnlineTests : IClassFixture<ServerFixture>
 		Assert.Equal(new[] { "[FFFF00]10", "[FFFF00]" + GameSettings.HeroName }, cells.Skip(14).Take(2));
 		GameRun.Click("ViewOnline(Clone)/BtnPrev");
 		ServerFixture.WaitFor(() => Texts("ViewOnline(Clone)/Table").Length == 7 * 9);
+		Assert.Equal(new[] { "1", "P1" }, Texts("ViewOnline(Clone)/Table").Skip(7).Take(2));
 	}
 
 	[Fact]

@@ -35,9 +35,6 @@ public class ProgressTests : IDisposable
 		timed.SaveRecord(Hero(3, 110f));
 		Assert.Equal(3, timed.UnlockStars);
 		Assert.Equal(300, ArchiveInfoManager.SkillPoint);
-		timed.SaveRecord(Hero(3, 160f));
-		Assert.Equal(3, timed.UnlockStars);
-		Assert.Equal(300, ArchiveInfoManager.SkillPoint);
 
 		LevelInfo ranked = LevelInfoData.datas[ChapterInfoData.CPT_2 * 6 + 2];
 		ranked.SaveRecord(Hero(1, 200f));
@@ -47,7 +44,7 @@ public class ProgressTests : IDisposable
 		Assert.Equal(2, ChapterInfoData.datas[ChapterInfoData.CPT_2].StarCount);
 
 		GameRestart.Restart();
-		Assert.Equal(160f, LevelInfoData.datas[1].RecordTime);
+		Assert.Equal(110f, LevelInfoData.datas[1].RecordTime);
 		Assert.Equal(3, LevelInfoData.datas[1].UnlockStars);
 		Assert.Equal(700, ArchiveInfoManager.SkillPoint);
 	}

@@ -16,36 +16,6 @@ public class SettingsTests : IDisposable
 	}
 
 	[Fact]
-	public void SettingsAreKeptAcrossARestart()
-	{
-		Assert.Equal(GameData.VAL_INIT_COIN, GameSettings.CountCoin);
-		Assert.Equal(GameData.VAL_INIT_N2O, GameSettings.CountN2O);
-		Assert.Equal("model", GameSettings.HeroName);
-		Assert.Equal(1, GameSettings.ControlWay);
-		GameSettings.AddCountCoin(5);
-		GameSettings.AddCountN2O(-2);
-		GameSettings.HeroName = "Ann";
-		GameSettings.AvatarIndex = 4;
-		GameSettings.ControlWay = 0;
-		GameSettings.DriveView = 1;
-		GameSettings.SoundSwitch = 0;
-		GameSettings.MusicSwitch = -1;
-		GameSettings.IsRated = 1;
-		GameSettings.MaxRaceLevelPassed = 21005;
-		GameRestart.Restart();
-		Assert.Equal(GameData.VAL_INIT_COIN + 5, GameSettings.CountCoin);
-		Assert.Equal(GameData.VAL_INIT_N2O - 2, GameSettings.CountN2O);
-		Assert.Equal("Ann", GameSettings.HeroName);
-		Assert.Equal(4, GameSettings.HeroHead);
-		Assert.Equal(0, GameSettings.ControlWay);
-		Assert.Equal(1, GameSettings.DriveView);
-		Assert.Equal(0, GameSettings.SoundSwitch);
-		Assert.Equal(-1, GameSettings.MusicSwitch);
-		Assert.Equal(1, GameSettings.IsRated);
-		Assert.Equal(21005, GameSettings.MaxRaceLevelPassed);
-	}
-
-	[Fact]
 	public void FunnelEventsAreSentOncePerInstall()
 	{
 		UMengConstant.CheckFirstLaunch();

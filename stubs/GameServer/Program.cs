@@ -1,8 +1,8 @@
 // Stand-in for the game's online server (what OnlineController talks to): plain HTTP on 127.0.0.1. Each request class
 // is POSTed as JSON to /<class name>; the answer is the matching response class as JSON, status 0 for OK. It keeps what
-// it is sent (users, level records, award-rank results) and answers from that. The award-rank matches are made from
-// seed.json beside it at the first start, their times counted from then. Race times in 1/100 s, dates in epoch ms.
-// Usage: GameServer [port, 8080] [data file: the state is kept there across starts, else only in memory]
+// it is sent (users, level records, award-rank results) in memory and answers from that. The award-rank matches are made
+// from seed.json beside it at the start, their times counted from then. Race times in 1/100 s, dates in epoch ms.
+// Usage: GameServer [port, 8080]
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -15,26 +15,16 @@ const long HOUR = 3600000;
 // The answer to a result uploaded for a match that is not running.
 const int STATUS_CLOSED = 1;
 int port = args.Length > 0 ? int.Parse(args[0]) : 8080;
-string dataFile = args.Length > 1 ? args[1] : null;
 JsonObject seed = JsonNode.Parse(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "seed.json"))).AsObject();
-JsonObject db = dataFile != null && File.Exists(dataFile) ? JsonNode.Parse(File.ReadAllText(dataFile)).AsObject() : new JsonObject();
-if (db["matches"] == null)
+JsonArray matches = new JsonArray(), users = new JsonArray(), records = new JsonArray(), results = new JsonArray();
+foreach (JsonNode m in seed["matches"].AsArray())
 {
-	JsonArray made = new JsonArray();
-	foreach (JsonNode m in seed["matches"].AsArray())
-	{
-		JsonObject match = m.DeepClone().AsObject();
-		long begin = Now() + (long)m["beginHours"] * HOUR;
-		match["begin"] = begin;
-		match["end"] = begin + (long)m["hours"] * HOUR;
-		made.Add(match);
-	}
-	db["matches"] = made;
-	db["users"] = new JsonArray();
-	db["records"] = new JsonArray();
-	db["results"] = new JsonArray();
+	JsonObject match = m.DeepClone().AsObject();
+	long begin = Now() + (long)m["beginHours"] * HOUR;
+	match["begin"] = begin;
+	match["end"] = begin + (long)m["hours"] * HOUR;
+	matches.Add(match);
 }
-JsonArray matches = db["matches"].AsArray(), users = db["users"].AsArray(), records = db["records"].AsArray(), results = db["results"].AsArray();
 
 HttpListener listener = new HttpListener();
 listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
@@ -64,10 +54,6 @@ while (true)
 		}
 		else
 		{
-			if (dataFile != null)
-			{
-				File.WriteAllText(dataFile, db.ToJsonString());
-			}
 			response.ContentType = "application/json";
 			response.OutputStream.Write(Encoding.UTF8.GetBytes(answer.ToJsonString()));
 		}

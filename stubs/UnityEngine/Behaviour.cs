@@ -18,7 +18,5 @@ namespace UnityEngine
 					Host.Call(mb, value ? "OnEnable" : "OnDisable", null, false);
 			}
 		}
-
-		public bool isActiveAndEnabled { get { return on && go.activeInHierarchy; } }
 	}
 }

@@ -56,8 +56,6 @@ namespace UnityEngine
 			get { return active && (trans.parentT == null || trans.parentT.gameObject.activeInHierarchy); }
 		}
 
-		public bool CompareTag(string tag) { return this.tag == tag; }
-
 		public void SetActive(bool value)
 		{
 			if (value != active) Host.ChangeActive(this, () => active = value);
@@ -125,12 +123,6 @@ namespace UnityEngine
 				Debug.Log("SendMessage " + methodName + " has no receiver!");
 		}
 
-		public void BroadcastMessage(string methodName, object value, SendMessageOptions options)
-		{
-			foreach (var go in trans.Tree().ToArray())
-				go.SendMessage(methodName, value, SendMessageOptions.DontRequireReceiver);
-		}
-
 		public static GameObject Find(string name)
 		{
 			var parts = name.TrimStart('/').Split(new[] { '/' }, 2);
@@ -149,11 +141,6 @@ namespace UnityEngine
 		public static GameObject FindGameObjectWithTag(string tag)
 		{
 			return Host.objects.FirstOrDefault(go => go.tag == tag && go.activeInHierarchy);
-		}
-
-		public static GameObject[] FindGameObjectsWithTag(string tag)
-		{
-			return Host.objects.Where(go => go.tag == tag && go.activeInHierarchy).ToArray();
 		}
 	}
 }

@@ -1,4 +1,4 @@
-// Stand-in for small Unity engine classes: Screen, SleepTimeout, Debug, GUIContent, TextEditor, TextAsset and the attributes src uses.
+// Stand-in for small Unity engine classes: Screen, SleepTimeout, Debug, GUIContent, TextEditor and the attributes src uses.
 using System;
 
 namespace UnityEngine
@@ -19,8 +19,6 @@ namespace UnityEngine
 	public static class Debug
 	{
 		public static void Log(object message) { Console.WriteLine(message == null ? "Null" : message.ToString()); }
-		public static void LogWarning(object message) { Console.WriteLine("Warning: " + message); }
-		public static void LogError(object message) { Console.WriteLine("Error: " + message); }
 	}
 
 	public class GUIContent
@@ -42,18 +40,6 @@ namespace UnityEngine
 
 		public void OnFocus() { }
 		public void Copy() { clipboard = content.text; }
-	}
-
-	public class TextAsset : Object
-	{
-		public byte[] bytes;
-
-		public TextAsset(byte[] bytes)
-		{
-			this.bytes = bytes;
-		}
-
-		public string text { get { return System.Text.Encoding.UTF8.GetString(bytes); } }
 	}
 
 	[AttributeUsage(AttributeTargets.Class)]

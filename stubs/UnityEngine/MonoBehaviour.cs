@@ -24,13 +24,6 @@ namespace UnityEngine
 			Host.invokes.RemoveAll(i => ReferenceEquals(i.owner, this) && i.method == methodName);
 		}
 
-		public bool IsInvoking(string methodName)
-		{
-			return Host.invokes.Any(i => ReferenceEquals(i.owner, this) && i.method == methodName);
-		}
-
-		public bool IsInvoking() { return Host.invokes.Any(i => ReferenceEquals(i.owner, this)); }
-
 		public Coroutine StartCoroutine(IEnumerator routine)
 		{
 			var co = new Coroutine(this, routine);
@@ -42,14 +35,6 @@ namespace UnityEngine
 		public Coroutine StartCoroutine(string methodName)
 		{
 			return StartCoroutine((IEnumerator)Host.Method(GetType(), methodName, 0).Invoke(this, null));
-		}
-
-		public void StopCoroutine(Coroutine routine) { routine.done = true; }
-
-		public void StopCoroutine(IEnumerator routine)
-		{
-			foreach (var co in Host.coroutines)
-				if (ReferenceEquals(co.owner, this) && co.Runs(routine)) co.done = true;
 		}
 
 		public void StopAllCoroutines()

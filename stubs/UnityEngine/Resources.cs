@@ -1,6 +1,6 @@
 // Stand-in for UnityEngine.Resources: Load(path) reads Host.ResourcesRoot/<path>.<ext>: .prefab = a JSON prefab
-// (PrefabLoader), .png/.jpg = blank Texture2D, .wav/.mp3/.ogg = AudioClip, .mat = Material, .txt/.json/.bytes =
-// TextAsset. Null when no such file. The same path gives the same asset until Host.Reset.
+// (PrefabLoader), .png = blank Texture2D, .wav = AudioClip, .mat = Material. Null when no such file. The same path
+// gives the same asset until Host.Reset.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -9,7 +9,7 @@ namespace UnityEngine
 {
 	public static class Resources
 	{
-		static readonly string[] extensions = { ".prefab", ".png", ".jpg", ".wav", ".mp3", ".ogg", ".mat", ".txt", ".json", ".bytes" };
+		static readonly string[] extensions = { ".prefab", ".png", ".wav", ".mat" };
 		internal static readonly Dictionary<string, Object> cache = new Dictionary<string, Object>();
 
 		public static Object Load(string path) { return Load(path, typeof(Object)); }
@@ -39,10 +39,9 @@ namespace UnityEngine
 			switch (ext)
 			{
 				case ".prefab": return PrefabLoader.Load(file);
-				case ".png": case ".jpg": return new Texture2D(2, 2);
-				case ".wav": case ".mp3": case ".ogg": return new AudioClip();
-				case ".mat": return new Material();
-				default: return new TextAsset(File.ReadAllBytes(file));
+				case ".png": return new Texture2D(2, 2);
+				case ".wav": return new AudioClip();
+				default: return new Material();
 			}
 		}
 

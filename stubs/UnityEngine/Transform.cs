@@ -61,13 +61,6 @@ namespace UnityEngine
 
 		public Transform FindChild(string name) { return Find(name); }
 
-		public bool IsChildOf(Transform p)
-		{
-			for (var t = this; t != null; t = t.parentT)
-				if (t == (object)p) return true;
-			return false;
-		}
-
 		// This object and every descendant, parents before children.
 		internal IEnumerable<GameObject> Tree()
 		{
@@ -149,9 +142,5 @@ namespace UnityEngine
 			position = point + q * (position - point);
 			rotation = q * rotation;
 		}
-
-		public void Translate(Vector3 translation) { position = position + TransformDirection(translation); }
-
-		public void Translate(float x, float y, float z) { Translate(new Vector3(x, y, z)); }
 	}
 }

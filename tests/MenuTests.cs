@@ -49,6 +49,20 @@ public class MenuTests : IDisposable
 		GameRun.Wait(0.5f);
 	}
 
+	// A line of the Player's commands, as a user types it.
+	static void Play(string line)
+	{
+		Program.Run(line.Split(' '));
+	}
+
+	static void Swipe(string from, string to)
+	{
+		Play("touch " + from);
+		Play("drag " + to);
+		Play("release");
+		GameRun.Wait(1f);
+	}
+
 	[Fact]
 	public void TheGameStartsOnTheLevelScreen()
 	{
@@ -96,6 +110,33 @@ public class MenuTests : IDisposable
 		GameRun.Click("BtnPrev");
 		GameRun.Click("BtnPrev");
 		Assert.Equal(CarInfoData.datas[CarInfoData._ID_MAX - 1].CarName, Text("TitleBar/Title"));
+	}
+
+	[Fact]
+	public void TheGarageTurntableTurnsOnADragSpinsOnWhenReleasedAndZoomsOnAPinch()
+	{
+		Open((int)SceneId.Main);
+		RotateWithMouse stage = SceneConstant.CommonController.carShowWidget.rotateWithMouse;
+		Play("touch 960 540");
+		Play("drag 760 540");
+		float turned = stage.carCube.eulerAngles.y;
+		Assert.True(turned > 1f);
+		Play("release");
+		GameRun.Wait(1f);
+		Assert.True(stage.carCube.eulerAngles.y > turned + 1f);
+		GameRun.Wait(8f);
+		float rest = stage.carCube.eulerAngles.y;
+		GameRun.Wait(1f);
+		Assert.Equal(rest, stage.carCube.eulerAngles.y);
+		Assert.InRange(stage.carCamera.transform.eulerAngles.x, 7f, 45f);
+		Play("touch 900 540 1020 540");
+		Play("drag 880 540 1040 540");
+		Play("drag 870 540 1050 540");
+		Assert.InRange(stage.carCamera.fieldOfView, 17f, 18f);
+		Play("drag 100 540 1800 540");
+		Assert.Equal(16f, stage.carCamera.fieldOfView, 3);
+		Play("drag 950 540 970 540");
+		Assert.Equal(25f, stage.lightCamera.fieldOfView, 3);
 	}
 
 	[Fact]
@@ -216,6 +257,12 @@ public class MenuTests : IDisposable
 		Open((int)SceneId.CarIntro);
 		int count = LevelInfoManager.GetExamChapter().LevelInfos.Count;
 		GameRun.Click("PanMain/Next");
+		Assert.Equal(1, GameSettings.IndexExamPage);
+		Swipe("1200 500", "800 500");
+		Assert.Equal(2, GameSettings.IndexExamPage);
+		Swipe("1200 500", "1150 500");
+		Assert.Equal(2, GameSettings.IndexExamPage);
+		Swipe("800 500", "1200 500");
 		Assert.Equal(1, GameSettings.IndexExamPage);
 		GameRun.Click("PanMain/Prev");
 		GameRun.Click("PanMain/Prev");

@@ -35,7 +35,7 @@ public static class Program
 		return 0;
 	}
 
-	static bool Run(string[] w)
+	public static bool Run(string[] w)
 	{
 		switch (w[0])
 		{
@@ -75,14 +75,37 @@ public static class Program
 			break;
 		case "where":
 			GameObject target = Scenes.FindActive(w[1]);
-			Console.WriteLine(target == null ? "no active object " + w[1] : "  " + w[1] + ": " + target.transform.position);
+			if (target == null)
+			{
+				Console.WriteLine("no active object " + w[1]);
+				break;
+			}
+			Camera camera = target.GetComponent<Camera>();
+			Console.WriteLine("  " + w[1] + ": " + target.transform.position + " rotation " + target.transform.eulerAngles
+				+ (camera == null ? "" : " field of view " + camera.fieldOfView.ToString("0.0", CultureInfo.InvariantCulture)));
 			break;
 		case "key":
 			Input.PressKey((KeyCode)Enum.Parse(typeof(KeyCode), w[1], true));
 			Host.Advance(0.5f, Step);
 			break;
 		case "touch":
-			Input.SetTouches(new Touch(0, new Vector2(Number(w[1]), Number(w[2])), TouchPhase.Began));
+			// One finger, or two with a second point.
+			Input.SetTouches(Enumerable.Range(0, w.Length / 2).Select(i => new Touch(i, Point(w, i), TouchPhase.Began)).ToArray());
+			Host.Frame(Step);
+			break;
+		case "drag":
+			// The fingers held move to the points in one frame; a finger with no point keeps still.
+			Input.SetTouches(Input.touches.Select((t, i) =>
+			{
+				if (2 + 2 * i >= w.Length)
+				{
+					return t;
+				}
+				t.deltaPosition = Point(w, i) - t.position;
+				t.position = Point(w, i);
+				t.phase = TouchPhase.Moved;
+				return t;
+			}).ToArray());
 			Host.Frame(Step);
 			break;
 		case "release":
@@ -109,10 +132,16 @@ public static class Program
 		case "quit":
 			return false;
 		default:
-			Console.WriteLine("commands: wait [s] | click <path> | type <path> <text> | open <prefab> | where <path> | key <name> | touch <x> <y> | release | tilt <x> <y> [z] | screen | buttons | sound | away <s> | quit");
+			Console.WriteLine("commands: wait [s] | click <path> | type <path> <text> | open <prefab> | where <path> | key <name> | touch <x> <y> [<x2> <y2>] | drag <x> <y> [<x2> <y2>] | release | tilt <x> <y> [z] | screen | buttons | sound | away <s> | quit");
 			break;
 		}
 		return true;
+	}
+
+	// The i-th point of a command's x y pairs.
+	static Vector2 Point(string[] w, int i)
+	{
+		return new Vector2(Number(w[1 + 2 * i]), Number(w[2 + 2 * i]));
 	}
 
 	static float Number(string s)

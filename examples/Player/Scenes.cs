@@ -36,8 +36,12 @@ public static class Scenes
 		rotate.carPlatform.AddComponent<Mirror>();
 		rotate.topLight = Child(stage, "TopLight").AddComponent<Light>();
 		rotate.carCube = Child(stage, "CarCube").transform;
+		// The car camera a few metres off the turntable and above it, looking at it; the light camera rides with it.
 		rotate.carCamera = Child(stage, "CarCamera").AddComponent<Camera>();
-		rotate.lightCamera = Child(stage, "LightCamera").AddComponent<Camera>();
+		rotate.lightCamera = Child(rotate.carCamera.gameObject, "LightCamera").AddComponent<Camera>();
+		rotate.carCamera.transform.position = new Vector3(0f, 2.5f, -7f);
+		rotate.carCamera.transform.LookAt(stage.transform.position);
+		rotate.carCamera.fieldOfView = rotate.lightCamera.fieldOfView = 20f;
 
 		GameObject common = Child(root, "Common");
 		common.SetActive(false);

@@ -121,8 +121,8 @@ JsonNode User(int? id)
 	return users.FirstOrDefault(u => (int)u["id"] == id);
 }
 
-// A user without an id gets the next one; the profile sent replaces the stored one. A status of -1 (set in the
-// data file) marks a black-listed user.
+// A user without an id gets the next one; the profile sent replaces the stored one. A new user's status is 0 (in good
+// standing), and no profile carries another.
 JsonObject UpdateUser(JsonObject q)
 {
 	int id = (int?)q["id"] ?? users.Select(u => (int)u["id"]).DefaultIfEmpty(0).Max() + 1;

@@ -56,10 +56,16 @@ namespace UnityEngine
 
 		public static bool GetKeyUp(KeyCode key) { return up.Contains(key); }
 
-		// The host has no mouse: no button is held and the mouse axes stay at 0.
+		// The host has no mouse: no button is held. As on a touch device, the mouse axes follow the first finger: its
+		// movement this frame, 0.1 a pixel, and 0 when it does not move.
 		public static bool GetMouseButton(int button) { return false; }
 
-		public static float GetAxis(string axisName) { return 0f; }
+		public static float GetAxis(string axisName)
+		{
+			if (current.Length == 0 || current[0].phase != TouchPhase.Moved) return 0f;
+			Vector2 d = current[0].deltaPosition * 0.1f;
+			return axisName == "Mouse X" ? d.x : axisName == "Mouse Y" ? d.y : 0f;
+		}
 
 		// Host side: pressed and released within the next frame.
 		public static void PressKey(KeyCode key) { up.Add(key); }

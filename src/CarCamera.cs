@@ -85,7 +85,7 @@ public class CarCamera : MonoBehaviour {
 				radialBlur.SampleStrength = 2;
 			}
 		}
-		radialBlur.enabled = false;
+		radialBlur.enabled = fired;
 		if( !fired ) radialBlur.Reset();
 	}
 
@@ -123,6 +123,7 @@ public class CarCamera : MonoBehaviour {
 	}
 	
 	public virtual void Setup( RaceResource res, WMCar watchCar ){
+    System.Array.Clear( distances, 0, distances.Length );
     if( QualityManager.IsFastest() ){
 			mainCamera.far = res.cameraFarClippings[0];
 				distances[LAYER_NITRO]     = 150;

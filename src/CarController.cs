@@ -119,8 +119,8 @@ public class CarController : AbstractController {
         commonController = controller;
         if(commonController != null){
             commonController.ShowOperateView();
+			carView.carShowWidget = commonController.carShowWidget;
         }
-		carView.carShowWidget = commonController.carShowWidget;
     	if(carView.IsResultFailEntry ){
     		carView.carShowWidget.carView.SetActive(false);
     	}

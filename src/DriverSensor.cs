@@ -11,7 +11,6 @@ public class DriverSensor : AbstractDriver
 		new SensorStateLF(this);
 		new SensorStateDI(this);
 		new SensorStateDH(this);
-		new SensorStateDD(this);
 		// The stop state is the same for every driver.
 		new AutoStateDS(this);
 		Switch2State(DriverState.LF);

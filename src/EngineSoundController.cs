@@ -396,6 +396,7 @@ public class EngineSoundController : MonoBehaviour
 		if (clip != null)
 		{
 			this.gearShiftAudio.clip = clip;
+			this.gearShiftAudio.volume = 0.4f * this.engineRatio;
 			this.gearShiftAudio.Play();
 		}
 	}

@@ -42,12 +42,14 @@ public class ParticleConstant : MonoBehaviour
         // GetComponentInChildren checks the object itself first, so this is normally the effect's
         // own transform.
         Transform lineEffectTrans = effect.GetComponentInChildren<Transform>();
+        // The x is read before parenting rewrites it.
+        float lineX = lineEffectTrans != null ? lineEffectTrans.localPosition.x : 0;
         effect.transform.parent = parent.transform;
         if (lineEffectTrans != null)
         {
             // At ratioWidth 0.9 or below, x is 0. Above that, x shrinks by (1 - ratio): with x =
             // 100 and ratio 1.2, the new x is 100 * (1 - 1.2) = -20.
-            effect.transform.localPosition = new Vector3(Constant.ratioWidth <= 0.9f ? 0 : lineEffectTrans.localPosition.x * (1 - Constant.ratioWidth), 0, 0);
+            effect.transform.localPosition = new Vector3(Constant.ratioWidth <= 0.9f ? 0 : lineX * (1 - Constant.ratioWidth), 0, 0);
         }
         effect.transform.localEulerAngles = new Vector3(0, 0, 0);
         effect.transform.localScale = new Vector3(1, 1, 1);

@@ -8,7 +8,7 @@ public class Playback{
 	private const int FPS_BUFFER_HEAD_LENGTH_1 = 7;		//比赛结束写时间用
 	
 	public static string Filepath = Application.persistentDataPath+"/recode.bin";
-	public static string UploadPath = Application.persistentDataPath+"recode.z7";
+	public static string UploadPath = Application.persistentDataPath+"/recode.z7";
 	private const int FPS_BUFFER_HEAD_LENGTH = 19;	//结构：1byte carNum+4byte road+1byte dir+1byte cricles+4*3 bytetime
 	private const int FPS_BUFFER_EACH_HEAD_LENGTH = 4 + 4 + 4 + 50;		//结构：car+paint+topSpeed+playerName   4+4+4+50
 	private const int FPS_BUFFER_EACH_NAME_LENGTH = 50;				//结构：playerName+50	

@@ -16,7 +16,7 @@ public class RaceUI_ButtonX : AbstractWidget {
 	ReleasedCallback releaseCallback;
 	Vector3 position;
 	bool enablePressScale = true;
-	static Vector3 releasedScale = new Vector3( 1f, 1f, 1f );
+	Vector3 releasedScale = new Vector3( 1f, 1f, 1f );
 	static readonly Vector3 pressedScale = new Vector3(1.3f, 1.3f, 1.3f);
 	static readonly Color pressedColor = new Color(0f, 1f, 1f, 1f);
 	
@@ -95,7 +95,8 @@ public class RaceUI_ButtonX : AbstractWidget {
         
 		TransformActionRectFromDesign2Target();
 		// The sprite's scale at start becomes the look restored on release.
-		releasedScale = spriteTarget.cachedTransform.localScale;
+		if (spriteTarget != null)
+			releasedScale = spriteTarget.cachedTransform.localScale;
 	}
 
 
@@ -135,7 +136,7 @@ public class RaceUI_ButtonX : AbstractWidget {
 	{
 		if (cachedTransform != null)
 		{
-			float left = 0;
+			float left = rectAction.y * rationHeight;
             // Design x is offset by 960, half the design width, then scaled. For example, x = -200
             // at 1280 wide gives 760 × 0.667 ≈ 507.
             float top = (960 + rectAction.x) * rationWidth;

@@ -37,10 +37,10 @@ public class SensorStateDI : AbstractDriverState
 		// Full steer aims at 80 degrees, twice the hold angle in DH.
 		targetAngle = wmh1_0.carSteer * 80f;
 		wmh1_0.BodyRotationAngle = Mathf.Lerp(wmh1_0.BodyRotationAngle, targetAngle, Time.deltaTime * 1.5f);
-		// Within 1 degree of the target, the drift moves into DD.
+		// Within 1 degree of the target, the drift moves into DH.
 		if (Mathf.Abs(wmh1_0.BodyRotationAngle) > Mathf.Abs(targetAngle) - 1f)
 		{
-			Switch2State(AbstractDriver.DriverState.DD);
+			Switch2State(AbstractDriver.DriverState.DH);
 		}
 	}
 	#endregion

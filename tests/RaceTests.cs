@@ -164,6 +164,7 @@ public class RaceTests : IDisposable
 		Assert.Equal(Hero.topSpeed, Hero.carSpeedKM);
 		Hold(Nitro, 0.1f);
 		Assert.True(Hero.carNitro);
+		Assert.True(Race.carCamera.radialBlur.enabled);
 		Assert.Equal(1, Hero.register.TotalN2OFireCount);
 		Host.Advance(2f, 0.1f);
 		Assert.True(Hero.carSpeedKM > Hero.topSpeed + 10f);
@@ -439,6 +440,7 @@ public class RaceTests : IDisposable
 		Assert.True(Engine().pitch > pitch);
 		Host.Advance(20f, 0.1f);
 		Assert.Equal("OnHigh", Engine().clip.name);
+		Assert.Equal(0.4f, Race.sound.GetComponents<AudioSource>().First(a => a.clip?.name == "GearUp").volume);
 		// Nitro takes the top gear's pitch up; once it is spent the pitch falls back.
 		pitch = Engine().pitch;
 		Hold(Nitro, 0.1f);

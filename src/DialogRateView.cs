@@ -69,6 +69,7 @@ public class DialogRateView: AbstractView
 		this.commonController = commonController;
 		this.delConfirmAdditional = delConfirm;
 		this.delCancelAdditional = delCancel;
+		this.title.text = title;
 
 		// Only this overload sets the confirm label text, and only when a label is assigned.
 		if( null != this.labelConfirm )

@@ -33,9 +33,7 @@ public class HelpController : AbstractController
 		{
 			delOnBack(null);
 		}
-		// delOnBack has already been called above and Back calls it again, so a delayed close
-		// notifies the caller twice.
-		Back(null);
+		Remove();
 	}
 
 	public static AbstractController Create(UIEventListener.VoidDelegate delOnBack)

@@ -129,6 +129,7 @@ public class PlayerInfo
 		this.accele = accele;
 		this.control = control;
 		this.crash = crash;
+		this.carPaintId = carPaintId.GetValueOrDefault();
 	}
 
 	private int carPaintId;

@@ -115,7 +115,7 @@ public class ProgressContinuousWidget : AbstractWidget
 			}
 			else
 			{
-				slider.value = val / fullVal;
+				slider.value = (fulBase - val) / (fulBase - fullVal);
 			}
 		}
 

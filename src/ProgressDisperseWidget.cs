@@ -88,10 +88,10 @@ public class ProgressDisperseWidget : AbstractWidget
 	
 	public void SetValue (int val)
 	{		
-		// Fills segments 0 to val inclusive, so val must be below the segment count and a valid
-		// index into showArray.
-		for (int i = 0; i < val + 1; i++) {
-			itemList[i].spriteName = imgForeground;			
+		// Fills segments 0 to val inclusive and empties the rest, so val must be a valid index
+		// into showArray.
+		for (int i = 0; i < itemList.Count; i++) {
+			itemList[i].spriteName = i <= val ? imgForeground : imgBackground;
 		}
 		labelValue.text = i18n.GetString(showArray[val]);	
 	}

@@ -16,6 +16,8 @@ public class ShopInfo
         this.mDiscount = info.Discount;
         this.mGoodType = info.GoodType.Id;
         this.mGoodAmountOrId = info.GoodAmountOrId;
+        this.mGoodType2 = info.GoodType2.Id;
+        this.mGoodAmountOrId2 = info.GoodAmountOrId2;
         this.mHintStringId = info.HintId;
         this.mDescStringId = info.DescId;
         this.Init();

@@ -125,8 +125,8 @@ public class ShopInfoAXData
 	public const int GOOD_TKT_RANK1 = 63; //복권 랭킹 NO.1
 	public const int GOOD_TKT_RANK2 = 64; //복권 랭킹 NO.2
 	/// <summary>
-	/// The last entry in the table passes _ID_MAX (76) as its shopid, not this constant's value of
-	/// 75. It also reuses the coin market key 450 with the display name "SHOP_HIDE".
+	/// The last entry in the table passes GOOD_COIN_4 (75) as its shopid. It also reuses the coin
+	/// market key 450 with the display name "SHOP_HIDE".
 	/// </summary>
 	public const int GOOD_TKT_RANK3 = 65; //복권 랭킹 NO.3
 	public const int GOOD_TKT_RANK4 = 66; //복권 랭킹 NO.4
@@ -295,7 +295,7 @@ public class ShopInfoAXData
 		1, // 구매가능횟수제한 amount
 		0, // usd단위 가격
 		null, // 할인 
-		1, // 할인 타입 
+		2, // 할인 타입 
 		0, // 대상 shopid(GOOD_CoinsDia1 같이 지정해서 구체화 가능)
 		null,
 		null,
@@ -1735,7 +1735,7 @@ public class ShopInfoAXData
 		516
 		),
 		new ShopInfo(
-		_ID_MAX, // 상품 고유 id. shopid
+		GOOD_COIN_4, // 상품 고유 id. shopid
 		40076, // checksum
 		450, // 451 마켓 아이템 key
 		"SHOP_HIDE", // 452 표시 이름

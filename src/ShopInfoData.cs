@@ -98,8 +98,8 @@ public class ShopInfoData {
     public const int GOOD_GIFT_1 = 73;
     public const int GOOD_GIFT_2 = 74;
     /// <summary>
-    /// GOOD_COIN_4 was added after the gifts, which keeps every earlier index stable. No entry in
-    /// datas takes GOOD_COIN_4 as its id; the slot at this index is the SHOP_HIDE entry.
+    /// GOOD_COIN_4 was added after the gifts, which keeps every earlier index stable. The slot at
+    /// this index is the SHOP_HIDE entry.
     /// </summary>
     public const int GOOD_COIN_4 = 75;
     /// <summary>
@@ -116,7 +116,7 @@ public class ShopInfoData {
         new ShopInfo(GOOD_N2O_1, 40004, 454, "SHOP_N2O", "All", 1, 0, 600, null, 3, GOOD_TRY_LAMBO750, null, null, null, null, 455, null, 456, 457),
         new ShopInfo(GOOD_N2O_2, 40005, 454, "SHOP_N2O", "All", 1, 0, 1200, 8f, 3, GOOD_COIN_4, null, null, null, null, 455, null, 456, 457),
         new ShopInfo(GOOD_N2O_3, 40006, 454, "SHOP_N2O", "All", 1, 0, 1800, 6f, 3, 150, null, null, null, null, 455, null, 456, 457),
-        new ShopInfo(GOOD_CAMARO, 40007, 458, "SHOP_CAR", "All", 0, 1, 0, null, 1, 0, null, null, null, null, 459, null, 460, 461),
+        new ShopInfo(GOOD_CAMARO, 40007, 458, "SHOP_CAR", "All", 0, 1, 0, null, 2, 0, null, null, null, null, 459, null, 460, 461),
         new ShopInfo(GOOD_TESLA, 40008, 458, "SHOP_CAR", "All", 0, 1, 28000, null, 2, 1, null, null, null, null, 459, null, 460, 461),
         new ShopInfo(GOOD_PSCH911, 40009, 458, "SHOP_CAR", "All", 0, 0, 800, null, 2, 2, null, null, null, null, 459, null, 460, 461),
         new ShopInfo(GOOD_AUDIR8, 40010, 458, "SHOP_CAR", "All", 0, 1, 128000, null, 2, 3, null, null, null, null, 459, null, 460, 461),
@@ -185,6 +185,6 @@ public class ShopInfoData {
         new ShopInfo(GOOD_TKT_FREE, 40073, 495, "SHOP_TKT", "All", 1, 1, 0, null, 7, 1, null, null, null, null, 495, null, 495, 516),
         new ShopInfo(GOOD_GIFT_1, 40074, 507, "SHOP_GIFT", "All", 0, 0, 800, 4f, 1, 100000, 3, GOOD_PNT_3, null, null, 509, null, 495, 516),
         new ShopInfo(GOOD_GIFT_2, 40075, 508, "SHOP_GIFT", "All", 1, 0, 900, 5f, 1, 100000, 3, GOOD_URD_S45, null, null, 510, null, 495, 516),
-        new ShopInfo(_ID_MAX, 40076, 450, "SHOP_HIDE", "All", 1, 0, 3000, 6f, 1, 500000, null, null, null, null, 451, null, 452, 453),
+        new ShopInfo(GOOD_COIN_4, 40076, 450, "SHOP_HIDE", "All", 1, 0, 3000, 6f, 1, 500000, null, null, null, null, 451, null, 452, 453),
     };
 }

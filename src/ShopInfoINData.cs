@@ -202,7 +202,7 @@ public class ShopInfoINData
         // that position is written with constants that happen to share its value, such as
         // GOOD_ASTNV8 for 10 and GOOD_MSRT for 11. The sixth and seventh arguments vary per car,
         // for example 0,1 for a price of 28000 and 0,0 for a price of 120.
-        array[6] = new ShopInfo(6, 40007, 458, "SHOP_CAR", "All", 0, 1, 0, (float?)null, 1, 0, null, null, null, null, 459, null, 460, 461);
+        array[6] = new ShopInfo(6, 40007, 458, "SHOP_CAR", "All", 0, 1, 0, (float?)null, 2, 0, null, null, null, null, 459, null, 460, 461);
         array[7] = new ShopInfo(7, 40008, 458, "SHOP_CAR", "All", 0, 1, 28000, (float?)null, 2, 1, null, null, null, null, 459, null, 460, 461);
         array[8] = new ShopInfo(8, 40009, 458, "SHOP_CAR", "All", 0, 0, 120, (float?)null, 2, 2, null, null, null, null, 459, null, 460, 461);
         array[9] = new ShopInfo(9, 40010, 458, "SHOP_CAR", "All", 0, 1, 128000, (float?)null, 2, 3, null, null, null, null, 459, null, 460, 461);
@@ -295,7 +295,7 @@ public class ShopInfoINData
         array[GOOD_GIFT_2] = new ShopInfo(GOOD_GIFT_2, 40075, 508, "SHOP_GIFT", "All", 1, 0, 180, (float?)5f, 1, 200000, 3, GOOD_LYKAN, null, null, 510, null, 495, 516);
         // The text "SHOP_HIDE" sets this coin pack apart from the SHOP_COIN group. It reuses the
         // coin text keys 451 to 453.
-        array[GOOD_COIN_4] = new ShopInfo(76, 40076, 450, "SHOP_HIDE", "All", 1, 0, 300, (float?)6f, 1, 500000, null, null, null, null, 451, null, 452, 453);
+        array[GOOD_COIN_4] = new ShopInfo(GOOD_COIN_4, 40076, 450, "SHOP_HIDE", "All", 1, 0, 300, (float?)6f, 1, 500000, null, null, null, null, 451, null, 452, 453);
         // datas is published only after every slot is filled, so readers never see a partly built
         // array.
         datas = array;

@@ -127,8 +127,8 @@ public class ShopInfoMIData
     public const int _ID_MAX = 76;
     /// <summary>
     /// The rows are listed in constant order, so datas[GOOD_X] is the row built with GOOD_X. The
-    /// last row, in slot 75, is built with _ID_MAX as its first argument, not GOOD_COIN_4. Its
-    /// other values repeat GOOD_COIN_3 apart from its id and "SHOP_HIDE". The array is static
+    /// last row, in slot 75, is GOOD_COIN_4's. Its other values repeat GOOD_COIN_3 apart from its
+    /// id and "SHOP_HIDE". The array is static
     /// readonly, which stops the field from being reassigned but not the entries from being
     /// replaced, so writes to datas[i] are seen by every reader.
     /// </summary>
@@ -139,7 +139,7 @@ public class ShopInfoMIData
         new ShopInfo(GOOD_N2O_1, 40004, 454, "SHOP_N2O", "All", 1, 0, 600, (float?)null, 3, GOOD_TRY_LAMBO750, (int?)null, (int?)null, (int?)null, (int?)null, 455, (string)null, 456, 457),
         new ShopInfo(GOOD_N2O_2, 40005, 454, "SHOP_N2O", "All", 1, 0, 1200, 8, 3, GOOD_COIN_4, (int?)null, (int?)null, (int?)null, (int?)null, 455, (string)null, 456, 457),
         new ShopInfo(GOOD_N2O_3, 40006, 454, "SHOP_N2O", "All", 1, 0, 1800, 6, 3, 150, (int?)null, (int?)null, (int?)null, (int?)null, 455, (string)null, 456, 457),
-        new ShopInfo(GOOD_CAMARO, 40007, 458, "SHOP_CAR", "All", 0, 1, 0, (float?)null, 1, 0, (int?)null, (int?)null, (int?)null, (int?)null, 459, (string)null, 460, 461),
+        new ShopInfo(GOOD_CAMARO, 40007, 458, "SHOP_CAR", "All", 0, 1, 0, (float?)null, 2, 0, (int?)null, (int?)null, (int?)null, (int?)null, 459, (string)null, 460, 461),
         new ShopInfo(GOOD_TESLA, 40008, 458, "SHOP_CAR", "All", 0, 1, 28000, (float?)null, 2, 1, (int?)null, (int?)null, (int?)null, (int?)null, 459, (string)null, 460, 461),
         new ShopInfo(GOOD_PSCH911, 40009, 458, "SHOP_CAR", "All", 0, 0, 800, (float?)null, 2, 2, (int?)null, (int?)null, (int?)null, (int?)null, 459, (string)null, 460, 461),
         new ShopInfo(GOOD_AUDIR8, 40010, 458, "SHOP_CAR", "All", 0, 1, 180000, (float?)null, 2, 3, (int?)null, (int?)null, (int?)null, (int?)null, 459, (string)null, 460, 461),
@@ -208,6 +208,6 @@ public class ShopInfoMIData
         new ShopInfo(GOOD_TKT_FREE, 40073, 495, "SHOP_TKT", "All", 1, 1, 0, (float?)null, 7, 1, (int?)null, (int?)null, (int?)null, (int?)null, 495, (string)null, 495, 516),
         new ShopInfo(GOOD_GIFT_1, 40074, 507, "SHOP_GIFT", "All", 0, 0, 1800, 4.5f, 1, 100000, 3, 150, (int?)null, (int?)null, 509, (string)null, 495, 516),
         new ShopInfo(GOOD_GIFT_2, 40075, 508, "SHOP_GIFT", "All", 1, 0, 900, 5, 1, 100000, 3, GOOD_PNT_3, (int?)null, (int?)null, 510, (string)null, 495, 516),
-        new ShopInfo(_ID_MAX, 40076, 450, "SHOP_HIDE", "All", 1, 0, 3000, 6, 1, 500000, (int?)null, (int?)null, (int?)null, (int?)null, 451, (string)null, 452, 453)
+        new ShopInfo(GOOD_COIN_4, 40076, 450, "SHOP_HIDE", "All", 1, 0, 3000, 6, 1, 500000, (int?)null, (int?)null, (int?)null, (int?)null, 451, (string)null, 452, 453)
     };
 }

@@ -256,7 +256,7 @@ public class ShopInfoMMData
         new ShopInfo(4, 40005, 454, "SHOP_N2O", "All", 1, 0, 800, 8f, 3, 50, null, null, null, null, 455, null, 456, 457),
         new ShopInfo(5, 40006, 454, "SHOP_N2O", "All", 1, 0, 1800, 6f, 3, 150, null, null, null, null, 455, null, 456, 457),
 
-        new ShopInfo(6, 40007, 458, "SHOP_CAR", "All", 0, 1, 0, null, 1, 0, null, null, null, null, 459, null, 460, 461),
+        new ShopInfo(6, 40007, 458, "SHOP_CAR", "All", 0, 1, 0, null, 2, 0, null, null, null, null, 459, null, 460, 461),
         new ShopInfo(7, 40008, 458, "SHOP_CAR", "All", 0, 1, 28000, null, 2, 1, null, null, null, null, 459, null, 460, 461),
         new ShopInfo(8, 40009, 458, "SHOP_CAR", "All", 0, 0, 800, null, 2, 2, null, null, null, null, 459, null, 460, 461),
         new ShopInfo(9, 40010, 458, "SHOP_CAR", "All", 0, 1, 128000, null, 2, 3, null, null, null, null, 459, null, 460, 461),
@@ -332,6 +332,6 @@ public class ShopInfoMMData
         new ShopInfo(73, 40074, 507, "SHOP_GIFT", "All", 0, 0, 1800, 4.5f, 1, 200000, 3, 100, null, null, 509, null, 495, 516),
         new ShopInfo(74, 40075, 508, "SHOP_GIFT", "All", 1, 0, 900, 5f, 1, 100000, 3, 40, null, null, 510, null, 495, 516),
 
-        new ShopInfo(76, 40076, 450, "SHOP_HIDE", "All", 1, 0, 3000, 6f, 1, 500000, null, null, null, null, 451, null, 452, 453),
+        new ShopInfo(75, 40076, 450, "SHOP_HIDE", "All", 1, 0, 3000, 6f, 1, 500000, null, null, null, null, 451, null, 452, 453),
     };
 }

@@ -160,7 +160,7 @@ public class ShopInfoQHData
 		new ShopInfo(GOOD_N2O_2             	,040005	,454	,"SHOP_N2O"  	,"All"	,1	,0	,800	 	,8	      	 ,3	  ,GOOD_PNT_3	,null	,null	,null	,null	,455	,null	,456	,457	),
 		new ShopInfo(GOOD_N2O_3             	,040006	,454	,"SHOP_N2O"  	,"All"	,1	,0	,1800	 	,6	      	 ,3	  ,150	,null	,null	,null	,null	,455	,null	,456	,457	),
 		//NPCCAR                                                                                           
-		new ShopInfo(GOOD_CAMARO            	,040007	,458	,"SHOP_CAR"	,"All"	,0	,1	,0	 	,null	 ,1	  ,0	,null	,null	,null	,null	,459	,null	,460	,461	),
+		new ShopInfo(GOOD_CAMARO            	,040007	,458	,"SHOP_CAR"	,"All"	,0	,1	,0	 	,null	 ,2	  ,0	,null	,null	,null	,null	,459	,null	,460	,461	),
 		new ShopInfo(GOOD_TESLA             	,040008	,458	,"SHOP_CAR"	,"All"	,0	,1	,28000	 	,null	 ,2	  ,1	,null	,null	,null	,null	,459	,null	,460	,461	),
 		new ShopInfo(GOOD_PSCH911           	,040009	,458	,"SHOP_CAR"	,"All"	,0	,0	,800	 	,null	 ,2	  ,2	,null	,null	,null	,null	,459	,null	,460	,461	),
 		new ShopInfo(GOOD_AUDIR8            	,040010	,458	,"SHOP_CAR"	,"All"	,0	,1	,170000	 	,null	 ,2	  ,3	,null	,null	,null	,null	,459	,null	,460	,461	),
@@ -236,7 +236,7 @@ public class ShopInfoQHData
 		new ShopInfo(GOOD_GIFT_1            	,040074	,507	,"SHOP_GIFT"	,"All"	,0	,0	,1800	 	,4	     	 ,1	  ,300000	,3	,GOOD_COIN_4	,null	,null	,509	,null	,495	,516	),
 		new ShopInfo(GOOD_GIFT_2            	,040075	,508	,"SHOP_GIFT"	,"All"	,1	,0	,800	 	,4	     	 ,1	  ,150000	,3	,GOOD_TRY_AUDIR8	,null	,null	,510	,null	,495	,516	),
 		//隐藏
-		new ShopInfo(_ID_MAX            	,040076	,450	,"SHOP_HIDE"	,"All"	,1	,0	,3000	 	,5	     	 ,1	  ,600000	,null	,null	,null	,null	,451	,null	,452	,453	),
+		new ShopInfo(GOOD_COIN_4        	,040076	,450	,"SHOP_HIDE"	,"All"	,1	,0	,3000	 	,5	     	 ,1	  ,600000	,null	,null	,null	,null	,451	,null	,452	,453	),
 
 	};
 }

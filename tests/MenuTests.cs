@@ -143,6 +143,9 @@ public class MenuTests : IDisposable
 	public void ACoinPricedCarIsRefusedWithTooFewCoinsAndBoughtWithEnough()
 	{
 		Open((int)SceneId.Main);
+		GameRun.Click("BtnBuy");
+		Assert.Equal("Buy Camaro for 0 coins?", Text("DialogCommon(Clone)/Content"));
+		GameRun.Click("BtnConfirm");
 		GameRun.Click("BtnNext");
 		Assert.Equal("28000", Text("ViewCar(Clone)/Price"));
 		GameRun.Click("BtnBuy");
@@ -321,11 +324,13 @@ public class MenuTests : IDisposable
 		Escape();
 		Assert.False(Shown("ViewHelp(Clone)"));
 		Assert.True(Shown("ViewLevel(Clone)"));
-		Scenes.Open("Prefab/View/ViewHelp");
+		int backs = 0;
+		HelpController.Create(go => backs++);
 		GameRun.Wait(0.1f);
 		GameRun.Click("ViewHelp(Clone)/BtnBack");
 		Assert.False(Shown("ViewHelp(Clone)"));
 		Assert.True(Shown("ViewLevel(Clone)"));
+		Assert.Equal(1, backs);
 	}
 
 	[Fact]
